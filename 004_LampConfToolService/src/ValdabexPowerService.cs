@@ -1,0 +1,46 @@
+using LampConfTool.Util;
+using System;
+using System.Net;
+using System.Net.Sockets;
+using dradevel.TrigonometricLibrary;
+
+namespace LampConfTool.Service
+{
+    /// <summary>
+    /// 电源控制器命令发送服务共享端口协议；
+    /// </summary>
+    public class ValdabexPowerService
+    {
+        /// <summary>
+        /// One TCP connection is used per command. The reply buffer is 39 bytes for method 1 and 8
+        /// bytes for every other method.
+        /// </summary>
+        public byte[] SendPowerCmd(string localIp, int localPort, string targetIp, int targetPort, int method, byte[] bytes)
+        {
+            try
+            {
+                Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+                socket.Connect(new IPEndPoint(IPAddress.Parse(targetIp), targetPort));
+                socket.Send(bytes);
+                string bytesStr = bytesTransformationFunction.BytesToHexString(bytes);
+                byte[] receiveBytes = new byte[8];
+                if (method == 1)
+                {
+                    receiveBytes = new byte[39];
+                }
+                // One Receive call may return only part of the reply. The full buffer is returned,
+                // so missing bytes read as zero.
+                int n = socket.Receive(receiveBytes);
+                socket.Close();
+                return receiveBytes;
+            }
+            catch (Exception ex)
+            {
+                // The message includes the full exception text. If an exception occurs, the socket
+                // is not closed.
+                throw new Exception(Constant.LOG_TITLE_CMD_SEND + "网卡 [" + localIp + "] 发送 [电源命令] 异常，" + ex);
+            }
+        }
+
+    }
+}
