@@ -86,6 +86,8 @@ namespace LampConfTool.Device
                 Key = listenZennedorPowerLocalPort,
                 Value = $"电源（660/12B(B)/12B(D)/24B） [{listenZennedorPowerLocalPort}]"
             };
+            udpLocalPortComboBoxItems.Add(listenPrisavexPowerLocalPortItem);
+            udpLocalPortComboBoxItems.Add(listenZennedorPowerLocalPortItem);
             UdpLocalPortComboBox.DataSource = udpLocalPortComboBoxItems;
             UdpLocalPortComboBox.ValueMember = "Key";
             UdpLocalPortComboBox.DisplayMember = "Value";
