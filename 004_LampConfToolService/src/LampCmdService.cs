@@ -35,7 +35,7 @@ namespace LampConfTool.Service
                 string targetIp = ConfigurationManager.AppSettings["SendBroadcastAddress"].ToString();
                 int localPort = Convert.ToInt32(ConfigurationManager.AppSettings["ListenLampLocalPort"]);
                 IPEndPoint targetIpEndPoint = new IPEndPoint(IPAddress.Parse(targetIp), localPort);
-                PrisavexLampUdpClientSingleton udpClientSingleton = PrisavexLampUdpClientSingleton.GetInstance(localIp, localPort);
+                PrisavexBroadcastUdpClientSingleton udpClientSingleton = PrisavexBroadcastUdpClientSingleton.GetInstance(localIp, localPort);
                 udpClientSingleton.SendData(newData, targetIpEndPoint);
                 logStr = Constant.LOG_TITLE_CMD_SEND + cmdStr;
             }
@@ -128,7 +128,7 @@ namespace LampConfTool.Service
                 byte[] newData = Encoding.UTF8.GetBytes(cmdStr);
                 int defaultLocalPort = Convert.ToInt32(ConfigurationManager.AppSettings["ListenLampLocalPort"]);
                 IPEndPoint targetIpEndPoint = new IPEndPoint(IPAddress.Parse(clientOldIp), defaultLocalPort);
-                PrisavexLampUdpClientSingleton udpClientSingleton = PrisavexLampUdpClientSingleton.GetInstance(localIp, defaultLocalPort);
+                PrisavexBroadcastUdpClientSingleton udpClientSingleton = PrisavexBroadcastUdpClientSingleton.GetInstance(localIp, defaultLocalPort);
                 udpClientSingleton.SendData(newData, targetIpEndPoint);
                 logStr = Constant.LOG_TITLE_CMD_SEND + cmdStr;
             }
@@ -171,7 +171,7 @@ namespace LampConfTool.Service
                 byte[] newData = Encoding.UTF8.GetBytes(cmdStr);
                 int defaultLocalPort = Convert.ToInt32(ConfigurationManager.AppSettings["ListenLampLocalPort"]);
                 IPEndPoint targetIpEndPoint = new IPEndPoint(IPAddress.Parse(clientOldIp), defaultLocalPort);
-                PrisavexLampUdpClientSingleton udpClientSingleton = PrisavexLampUdpClientSingleton.GetInstance(localIp, defaultLocalPort);
+                PrisavexBroadcastUdpClientSingleton udpClientSingleton = PrisavexBroadcastUdpClientSingleton.GetInstance(localIp, defaultLocalPort);
                 udpClientSingleton.SendData(newData, targetIpEndPoint);
                 logStr = Constant.LOG_TITLE_CMD_SEND + cmdStr;
             }

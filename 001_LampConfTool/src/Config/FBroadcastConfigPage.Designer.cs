@@ -52,7 +52,16 @@ namespace LampConfTool.Config
             this.mqtt_server_ip = new Sunny.UI.UIIPTextBox();
             this.uiLabel2 = new Sunny.UI.UILabel();
             this.uiLabel3 = new Sunny.UI.UILabel();
+            this.LinkageSceneGroupBox = new Sunny.UI.UIGroupBox();
+            this.LinkageSceneLabel = new Sunny.UI.UILabel();
+            this.LinkageSceneTextBox = new Sunny.UI.UITextBox();
+            this.SendLinkageSceneButton = new Sunny.UI.UIButton();
+            this.OpenControlRebootButton = new Sunny.UI.UIButton();
+            this.OpenControlSetIpButton = new Sunny.UI.UIButton();
+            this.OpenControlSetSipAccountButton = new Sunny.UI.UIButton();
+            this.OpenControlSetServerIpButton = new Sunny.UI.UIButton();
             this.NetConfigGroupBox.SuspendLayout();
+            this.LinkageSceneGroupBox.SuspendLayout();
             this.ServerConfigGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.BroadcastDataGridView)).BeginInit();
             this.uiGroupBox1.SuspendLayout();
@@ -563,10 +572,128 @@ namespace LampConfTool.Config
             this.uiLabel3.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.uiLabel3.ZoomScaleRect = new System.Drawing.Rectangle(0, 0, 0, 0);
             // 
+            // LinkageSceneGroupBox
+            // 
+            this.LinkageSceneGroupBox.Controls.Add(this.LinkageSceneLabel);
+            this.LinkageSceneGroupBox.Controls.Add(this.LinkageSceneTextBox);
+            this.LinkageSceneGroupBox.Controls.Add(this.SendLinkageSceneButton);
+            this.LinkageSceneGroupBox.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.LinkageSceneGroupBox.Location = new System.Drawing.Point(2, 513);
+            this.LinkageSceneGroupBox.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.LinkageSceneGroupBox.MinimumSize = new System.Drawing.Size(1, 1);
+            this.LinkageSceneGroupBox.Name = "LinkageSceneGroupBox";
+            this.LinkageSceneGroupBox.Padding = new System.Windows.Forms.Padding(0, 32, 0, 0);
+            this.LinkageSceneGroupBox.Size = new System.Drawing.Size(360, 130);
+            this.LinkageSceneGroupBox.TabIndex = 5;
+            this.LinkageSceneGroupBox.Text = "Linkage Scene";
+            this.LinkageSceneGroupBox.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.LinkageSceneGroupBox.ZoomScaleRect = new System.Drawing.Rectangle(0, 0, 0, 0);
+            // 
+            // LinkageSceneLabel
+            // 
+            this.LinkageSceneLabel.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.LinkageSceneLabel.Location = new System.Drawing.Point(3, 33);
+            this.LinkageSceneLabel.Name = "LinkageSceneLabel";
+            this.LinkageSceneLabel.Size = new System.Drawing.Size(117, 30);
+            this.LinkageSceneLabel.TabIndex = 0;
+            this.LinkageSceneLabel.Text = "Scene Code";
+            this.LinkageSceneLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.LinkageSceneLabel.ZoomScaleRect = new System.Drawing.Rectangle(0, 0, 0, 0);
+            // 
+            // LinkageSceneTextBox
+            // 
+            this.LinkageSceneTextBox.Cursor = System.Windows.Forms.Cursors.IBeam;
+            this.LinkageSceneTextBox.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.LinkageSceneTextBox.Location = new System.Drawing.Point(127, 34);
+            this.LinkageSceneTextBox.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.LinkageSceneTextBox.MinimumSize = new System.Drawing.Size(1, 16);
+            this.LinkageSceneTextBox.Name = "LinkageSceneTextBox";
+            this.LinkageSceneTextBox.ShowText = false;
+            this.LinkageSceneTextBox.Size = new System.Drawing.Size(205, 29);
+            this.LinkageSceneTextBox.TabIndex = 1;
+            this.LinkageSceneTextBox.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.LinkageSceneTextBox.Watermark = "";
+            this.LinkageSceneTextBox.ZoomScaleRect = new System.Drawing.Rectangle(0, 0, 0, 0);
+            // 
+            // SendLinkageSceneButton
+            // 
+            this.SendLinkageSceneButton.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.SendLinkageSceneButton.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.SendLinkageSceneButton.Location = new System.Drawing.Point(128, 76);
+            this.SendLinkageSceneButton.MinimumSize = new System.Drawing.Size(1, 1);
+            this.SendLinkageSceneButton.Name = "SendLinkageSceneButton";
+            this.SendLinkageSceneButton.Size = new System.Drawing.Size(205, 35);
+            this.SendLinkageSceneButton.TabIndex = 2;
+            this.SendLinkageSceneButton.Text = "Send Scene";
+            this.SendLinkageSceneButton.TipsFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.SendLinkageSceneButton.ZoomScaleRect = new System.Drawing.Rectangle(0, 0, 0, 0);
+            this.SendLinkageSceneButton.Click += new System.EventHandler(this.SendLinkageSceneButton_Click);
+            // 
+            // OpenControlRebootButton
+            // 
+            this.OpenControlRebootButton.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.OpenControlRebootButton.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.OpenControlRebootButton.Location = new System.Drawing.Point(190, 7);
+            this.OpenControlRebootButton.MinimumSize = new System.Drawing.Size(1, 1);
+            this.OpenControlRebootButton.Name = "OpenControlRebootButton";
+            this.OpenControlRebootButton.Size = new System.Drawing.Size(181, 35);
+            this.OpenControlRebootButton.TabIndex = 6;
+            this.OpenControlRebootButton.Text = "Reboot (SSH)";
+            this.OpenControlRebootButton.TipsFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.OpenControlRebootButton.ZoomScaleRect = new System.Drawing.Rectangle(0, 0, 0, 0);
+            this.OpenControlRebootButton.Click += new System.EventHandler(this.OpenControlRebootButton_Click);
+            // 
+            // OpenControlSetIpButton
+            // 
+            this.OpenControlSetIpButton.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.OpenControlSetIpButton.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.OpenControlSetIpButton.Location = new System.Drawing.Point(377, 7);
+            this.OpenControlSetIpButton.MinimumSize = new System.Drawing.Size(1, 1);
+            this.OpenControlSetIpButton.Name = "OpenControlSetIpButton";
+            this.OpenControlSetIpButton.Size = new System.Drawing.Size(181, 35);
+            this.OpenControlSetIpButton.TabIndex = 7;
+            this.OpenControlSetIpButton.Text = "Set IP (SSH)";
+            this.OpenControlSetIpButton.TipsFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.OpenControlSetIpButton.ZoomScaleRect = new System.Drawing.Rectangle(0, 0, 0, 0);
+            this.OpenControlSetIpButton.Click += new System.EventHandler(this.OpenControlSetIpButton_Click);
+            // 
+            // OpenControlSetSipAccountButton
+            // 
+            this.OpenControlSetSipAccountButton.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.OpenControlSetSipAccountButton.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.OpenControlSetSipAccountButton.Location = new System.Drawing.Point(564, 7);
+            this.OpenControlSetSipAccountButton.MinimumSize = new System.Drawing.Size(1, 1);
+            this.OpenControlSetSipAccountButton.Name = "OpenControlSetSipAccountButton";
+            this.OpenControlSetSipAccountButton.Size = new System.Drawing.Size(181, 35);
+            this.OpenControlSetSipAccountButton.TabIndex = 8;
+            this.OpenControlSetSipAccountButton.Text = "Set SIP (SSH)";
+            this.OpenControlSetSipAccountButton.TipsFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.OpenControlSetSipAccountButton.ZoomScaleRect = new System.Drawing.Rectangle(0, 0, 0, 0);
+            this.OpenControlSetSipAccountButton.Click += new System.EventHandler(this.OpenControlSetSipAccountButton_Click);
+            // 
+            // OpenControlSetServerIpButton
+            // 
+            this.OpenControlSetServerIpButton.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.OpenControlSetServerIpButton.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.OpenControlSetServerIpButton.Location = new System.Drawing.Point(751, 7);
+            this.OpenControlSetServerIpButton.MinimumSize = new System.Drawing.Size(1, 1);
+            this.OpenControlSetServerIpButton.Name = "OpenControlSetServerIpButton";
+            this.OpenControlSetServerIpButton.Size = new System.Drawing.Size(181, 35);
+            this.OpenControlSetServerIpButton.TabIndex = 9;
+            this.OpenControlSetServerIpButton.Text = "Set Server (SSH)";
+            this.OpenControlSetServerIpButton.TipsFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.OpenControlSetServerIpButton.ZoomScaleRect = new System.Drawing.Rectangle(0, 0, 0, 0);
+            this.OpenControlSetServerIpButton.Click += new System.EventHandler(this.OpenControlSetServerIpButton_Click);
+            // 
             // FBroadcastConfigPage
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(1248, 725);
+            this.Controls.Add(this.LinkageSceneGroupBox);
+            this.Controls.Add(this.OpenControlRebootButton);
+            this.Controls.Add(this.OpenControlSetIpButton);
+            this.Controls.Add(this.OpenControlSetSipAccountButton);
+            this.Controls.Add(this.OpenControlSetServerIpButton);
             this.Controls.Add(this.uiGroupBox1);
             this.Controls.Add(this.ServerConfigGroupBox);
             this.Controls.Add(this.SearchButton);
@@ -578,6 +705,7 @@ namespace LampConfTool.Config
             this.ServerConfigGroupBox.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.BroadcastDataGridView)).EndInit();
             this.uiGroupBox1.ResumeLayout(false);
+            this.LinkageSceneGroupBox.ResumeLayout(false);
             this.ResumeLayout(false);
 
         }
@@ -614,5 +742,13 @@ namespace LampConfTool.Config
         private Sunny.UI.UIIPTextBox mqtt_server_ip;
         private Sunny.UI.UILabel uiLabel2;
         private Sunny.UI.UILabel uiLabel3;
+        private Sunny.UI.UIGroupBox LinkageSceneGroupBox;
+        private Sunny.UI.UILabel LinkageSceneLabel;
+        private Sunny.UI.UITextBox LinkageSceneTextBox;
+        private Sunny.UI.UIButton SendLinkageSceneButton;
+        private Sunny.UI.UIButton OpenControlRebootButton;
+        private Sunny.UI.UIButton OpenControlSetIpButton;
+        private Sunny.UI.UIButton OpenControlSetSipAccountButton;
+        private Sunny.UI.UIButton OpenControlSetServerIpButton;
     }
 }

@@ -288,6 +288,17 @@ namespace LampConfTool.Config
         /// </summary>
         private void LoadBroadcastSendLinkageSceneFormStatus()
         {
+            LinkageSceneTextBox.Text = "";
+
+            //disabled
+            LinkageSceneTextBox.Enabled = false;
+            SendLinkageSceneButton.Enabled = false;
+            if (!string.IsNullOrEmpty(checkedClientMac))
+            {
+                //enable
+                LinkageSceneTextBox.Enabled = true;
+                SendLinkageSceneButton.Enabled = true;
+            }
         }
 
         /// <summary>
@@ -592,6 +603,25 @@ namespace LampConfTool.Config
         /// </summary>
         private void SendLinkageSceneButton_Click(object sender, EventArgs e)
         {
+            //CheckMac
+            if (string.IsNullOrEmpty(checkedClientMac))
+            {
+                ChangeMessage("设备缺少Mac地址，无法保存");
+                return;
+            }
+
+            //send
+            BroadcastCmdService broadcastCmdService = new BroadcastCmdService();
+            if (networkInterfaceInfos.Count > 0)
+            {
+                //send data --> the all net interfaces
+                foreach (NetworkInterfaceInfo networkInterfaceInfo in FMain.networkInterfaceInfos)
+                {
+                    string sendData = broadcastCmdService.CmdBroadcastLinkageScene(
+                        networkInterfaceInfo.Address, checkedClientIp, LinkageSceneTextBox.Text);
+                    ChangeMessage(sendData);
+                }
+            }
         }
 
         /// <summary>
