@@ -491,17 +491,18 @@ namespace dradevel.TrigonometricLibrary
                     }
                     else
                     {
-                        // Used when |dy|==|dx|. This branch offsets both sets of points by r/2 on
-                        // each axis from the first centre, x1,y1.
-                        xx1 = x1 + (Math.Sqrt(r1 * r1) / 2);
-                        xx2 = x1 - (Math.Sqrt(r1 * r1) / 2);
-                        yy1 = y1 + (Math.Sqrt(r1 * r1) / 2);
-                        yy2 = y1 - (Math.Sqrt(r1 * r1) / 2);
+                        // Used when |dy|==|dx|: the slope is ±1, so each point lies r/√2 from its own
+                        // centre on each axis, ordered as in the branch above.
+                        lineK = (y2 - y1) / (x2 - x1);
+                        xx1 = x1 - (Math.Sqrt(r1 * r1 / 2));
+                        xx2 = x1 + (Math.Sqrt(r1 * r1 / 2));
+                        yy1 = lineK * (xx1 - x1) + y1;
+                        yy2 = lineK * (xx2 - x1) + y1;
 
-                        xxx1 = x1 + (Math.Sqrt(r2 * r2) / 2);
-                        xxx2 = x1 - (Math.Sqrt(r2 * r2) / 2);
-                        yyy1 = y1 + (Math.Sqrt(r2 * r2) / 2);
-                        yyy2 = y1 - (Math.Sqrt(r2 * r2) / 2);
+                        xxx1 = x2 - (Math.Sqrt(r2 * r2 / 2));
+                        xxx2 = x2 + (Math.Sqrt(r2 * r2 / 2));
+                        yyy1 = lineK * (xxx1 - x2) + y2;
+                        yyy2 = lineK * (xxx2 - x2) + y2;
                     }
                 }
                 //排序
@@ -893,7 +894,7 @@ namespace dradevel.TrigonometricLibrary
                 + Math.Tan(Math.PI / 180 * angle2) * dst_start_p.X
                 - Math.Tan(Math.PI / 180 * angle3) * src_start_p.X) /
                 (Math.Tan(Math.PI / 180 * angle2) - Math.Tan(Math.PI / 180 * angle3));
-            tmp.Y = Math.Tan(Math.PI / 180 * angle3) * (tmp.X + src_start_p.X) - src_start_p.Y;
+            tmp.Y = Math.Tan(Math.PI / 180 * angle3) * (tmp.X - src_start_p.X) + src_start_p.Y;
 
             cross_point = tmp;
 
@@ -1281,9 +1282,8 @@ namespace dradevel.TrigonometricLibrary
 
             double dis2 = Math.Sqrt(Math.Pow(Z1.X - C1.X, 2) + Math.Pow(Z1.Y - C1.Y, 2));
 
-            // The candidate whose distance to C is closer to lenCZ, compared as a signed
-            // difference, is kept.
-            if (dis1 - lenCZ < dis2 - lenCZ)
+            // The candidate whose distance to C is closer to lenCZ is kept.
+            if (Math.Abs(dis1 - lenCZ) < Math.Abs(dis2 - lenCZ))
                 Z1 = point;
 
             Z1.X += A1move.X;
