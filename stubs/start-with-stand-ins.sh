@@ -1,6 +1,7 @@
 #!/bin/sh
 # Starts the device stand-ins on loopback and the program (already built) with the test settings
 # (tests/App.config), which point every device address at 127.0.0.x. Needs a display (DISPLAY).
+# Without an input method (as under Xvfb) Mono takes no typed keys unless XIM is off.
 set -e
 cd "$(dirname "$0")/.."
 root=$PWD
@@ -9,5 +10,7 @@ cp -r 001_LampConfTool/bin/Debug/net48/. "$run"
 cp tests/App.config "$run/LampConfTool.exe.config"
 # Stand-ins (each prints the commands it gets):
 trap 'kill $(jobs -p) 2>/dev/null' EXIT
+python3 -u stubs/valdabex_power.py &
+python3 -u stubs/zennedor_power.py &
 cd "$run"
-MONO_IOMAP=all mono LampConfTool.exe
+MONO_IOMAP=all MONO_WINFORMS_XIM_STYLE=disabled mono LampConfTool.exe
