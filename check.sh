@@ -4,7 +4,7 @@
 set -e
 cd "$(dirname "$0")"
 need=""
-for p in mono-devel libgdiplus xvfb xauth snmpd snmp; do
+for p in mono-devel libgdiplus xvfb xauth snmpd snmp socat gcc libc6-dev; do
     dpkg -s "$p" >/dev/null 2>&1 || need="$need $p"
 done
 if [ -n "$need" ]; then
@@ -17,6 +17,9 @@ fi
 if ! snmpget -v2c -c public -t 1 -r 1 -Oqv 127.0.0.1 1.3.6.1.2.1.1.6.0 2>/dev/null | grep -q LampConfTool; then
     snmpd -C -c "$PWD/stubs/snmpd.conf" -Lf /dev/null
 fi
+# Lets Mono open the serial stand-in's pty (see stubs/pty_modem_lines.c); the tests start the stand-in.
+mkdir -p stubs/bin
+cc -shared -fPIC -o stubs/bin/pty_modem_lines.so stubs/pty_modem_lines.c -ldl
 export MONO_IOMAP=all
 dotnet build LampConfTool.sln
-xvfb-run -a dotnet test LampConfTool.sln --no-build
+LD_PRELOAD="$PWD/stubs/bin/pty_modem_lines.so" xvfb-run -a dotnet test LampConfTool.sln --no-build

@@ -9,5 +9,8 @@ cp -r 001_LampConfTool/bin/Debug/net48/. "$run"
 cp tests/App.config "$run/LampConfTool.exe.config"
 # Stand-ins (each prints the commands it gets):
 trap 'kill $(jobs -p) 2>/dev/null' EXIT
+cc -shared -fPIC -o "$run/pty_modem_lines.so" stubs/pty_modem_lines.c -ldl
+python3 -u stubs/serial_device.py /dev/ttyUSB9 &
+sleep 1 # the serial page lists the ports once, as the window opens
 cd "$run"
-MONO_IOMAP=all mono LampConfTool.exe
+LD_PRELOAD="$run/pty_modem_lines.so" MONO_IOMAP=all mono LampConfTool.exe
