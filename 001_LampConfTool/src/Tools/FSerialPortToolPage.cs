@@ -6,6 +6,7 @@ using Sunny.UI;
 using System;
 using System.Collections.Generic;
 using System.IO.Ports;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace LampConfTool.Tools
@@ -123,6 +124,11 @@ namespace LampConfTool.Tools
 
                 _serialPort.ErrorReceived += ErrorReceivedHandler;
                 ChangeMessage(Constant.LOG_TITLE_SERIALPORT + "注册 [错误事件] 完成");
+                // Mono's SerialPort never raises DataReceived: there a thread calls the handler instead.
+                if (Type.GetType("Mono.Runtime") != null)
+                {
+                    new Thread(PollDataReceived) { IsBackground = true }.Start(_serialPort);
+                }
                 // Close and Send are enabled only after a successful Open. This keeps _serialPort
                 // non-null in their handlers.
                 SerialPortOpenButton.Enabled = false;
@@ -148,6 +154,29 @@ namespace LampConfTool.Tools
             // split across several events and be logged in pieces.
             string indata = sp.ReadExisting();
             ChangeMessage(Constant.LOG_TITLE_SERIALPORT + "收到数据：" + indata);
+        }
+
+        /// <summary>
+        /// Mono 下代替 DataReceived：串口打开期间轮询，有数据时调用同一处理；
+        /// </summary>
+        private void PollDataReceived(object port)
+        {
+            SerialPort sp = (SerialPort)port;
+            try
+            {
+                while (sp.IsOpen)
+                {
+                    if (sp.BytesToRead > 0)
+                    {
+                        DataReceivedHandler(sp, null);
+                    }
+                    Thread.Sleep(50);
+                }
+            }
+            catch (Exception)
+            {
+                // The port was closed between the check and the read.
+            }
         }
 
         private void ErrorReceivedHandler(object sender, SerialErrorReceivedEventArgs e)
