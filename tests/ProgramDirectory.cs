@@ -12,10 +12,15 @@ namespace LampConfTool.Tests
     {
         public static FMain NewFMain()
         {
+            CopySerialConfig();
+            return new FMain();
+        }
+
+        public static void CopySerialConfig()
+        {
             string data = Path.Combine(Application.StartupPath, "Data");
             Directory.CreateDirectory(data);
             File.Copy(Path.Combine("Data", "serialport_config.json"), Path.Combine(data, "serialport_config.json"), true);
-            return new FMain();
         }
     }
 }
