@@ -12,5 +12,8 @@ cp tests/App.config "$run/LampConfTool.exe.config"
 trap 'kill $(jobs -p) 2>/dev/null' EXIT
 python3 -u stubs/valdabex_power.py &
 python3 -u stubs/zennedor_power.py &
+cc -shared -fPIC -o "$run/pty_modem_lines.so" stubs/pty_modem_lines.c -ldl
+python3 -u stubs/serial_device.py /dev/ttyUSB9 &
+sleep 1 # the serial page lists the ports once, as the window opens
 cd "$run"
-MONO_IOMAP=all MONO_WINFORMS_XIM_STYLE=disabled mono LampConfTool.exe
+LD_PRELOAD="$run/pty_modem_lines.so" MONO_IOMAP=all MONO_WINFORMS_XIM_STYLE=disabled mono LampConfTool.exe
