@@ -4,7 +4,7 @@
 set -e
 cd "$(dirname "$0")"
 need=""
-for p in mono-devel libgdiplus xvfb xauth snmpd snmp; do
+for p in mono-devel libgdiplus xvfb xauth snmpd snmp python3; do
     dpkg -s "$p" >/dev/null 2>&1 || need="$need $p"
 done
 if [ -n "$need" ]; then

@@ -9,5 +9,6 @@ cp -r 001_LampConfTool/bin/Debug/net48/. "$run"
 cp tests/App.config "$run/LampConfTool.exe.config"
 # Stand-ins (each prints the commands it gets):
 trap 'kill $(jobs -p) 2>/dev/null' EXIT
+python3 -u "$root/stubs/udp_devices.py" &
 cd "$run"
 MONO_IOMAP=all mono LampConfTool.exe
