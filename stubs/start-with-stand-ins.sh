@@ -14,6 +14,7 @@ python3 -u stubs/valdabex_power.py &
 python3 -u stubs/zennedor_power.py &
 cc -shared -fPIC -o "$run/pty_modem_lines.so" stubs/pty_modem_lines.c -ldl
 python3 -u stubs/serial_device.py /dev/ttyUSB9 &
+python3 -u stubs/udp_devices.py &
 sleep 1 # the serial page lists the ports once, as the window opens
 cd "$run"
 LD_PRELOAD="$run/pty_modem_lines.so" MONO_IOMAP=all MONO_WINFORMS_XIM_STYLE=disabled mono LampConfTool.exe
