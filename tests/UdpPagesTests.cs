@@ -30,6 +30,7 @@ namespace LampConfTool.Tests
             ManualResetEventSlim shown = new ManualResetEventSlim();
             ui = new Thread(() => { Main = ProgramDirectory.NewFMain(); Main.Show(); shown.Set(); Application.Run(Main); });
             ui.SetApartmentState(ApartmentState.STA);
+            ui.IsBackground = true;
             ui.Start();
             shown.Wait();
             Ui(() =>
@@ -92,7 +93,7 @@ namespace LampConfTool.Tests
         public void Dispose()
         {
             Ui(() => Main.Close());
-            ui.Join();
+            ui.Join(5000);
             Devices.Dispose();
         }
     }
