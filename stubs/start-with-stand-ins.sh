@@ -8,6 +8,7 @@ root=$PWD
 run=$(mktemp -d)
 cp -r 001_LampConfTool/bin/Debug/net48/. "$run"
 cp tests/App.config "$run/LampConfTool.exe.config"
+stubs/start-daemons.sh
 # Stand-ins (each prints the commands it gets):
 trap 'kill $(jobs -p) 2>/dev/null' EXIT
 python3 -u stubs/valdabex_power.py &

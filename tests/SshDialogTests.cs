@@ -24,23 +24,40 @@ namespace LampConfTool.Tests
         }
 
         /// <summary>
-        /// Makes the dialog, fills its text boxes in tab order, calls its confirm handler; returns the
-        /// messages and the commands the stand-in recorded meanwhile.
+        /// Opens the dialog from its button on the broadcast page, fills its text boxes in tab order,
+        /// calls its confirm handler and closes it; returns the messages and the commands the
+        /// stand-in recorded meanwhile.
         /// </summary>
         private static Tuple<List<string>, string[]> Confirm(Type dialog, string[] texts)
         {
             List<string> log = new List<string>();
             int before = Recorded().Length;
-            using (Form page = (Form)Activator.CreateInstance(dialog, (FMain.DelegateChangeMessage)(message => log.Add(message))))
+            using (FBroadcastConfigPage page = new FBroadcastConfigPage(message => log.Add(message)))
             {
-                TextBox[] boxes = page.Controls.OfType<TextBox>().OrderBy(b => b.TabIndex).ToArray();
-                Assert.Equal(texts.Length, boxes.Length);
-                for (int i = 0; i < texts.Length; i++)
+                EventHandler idle = null;
+                idle = (sender, e) =>
                 {
-                    boxes[i].Text = texts[i];
-                }
-                dialog.GetMethods(BindingFlags.NonPublic | BindingFlags.Instance).Single(m => m.Name.EndsWith("Button_Click"))
-                    .Invoke(page, new object[] { null, EventArgs.Empty });
+                    Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType() == dialog);
+                    if (form == null)
+                    {
+                        return;
+                    }
+                    Application.Idle -= idle;
+                    TextBox[] boxes = form.Controls.OfType<TextBox>().OrderBy(b => b.TabIndex).ToArray();
+                    Assert.Equal(texts.Length, boxes.Length);
+                    for (int i = 0; i < texts.Length; i++)
+                    {
+                        boxes[i].Text = texts[i];
+                    }
+                    dialog.GetMethods(BindingFlags.NonPublic | BindingFlags.Instance).Single(m => m.Name.EndsWith("Button_Click"))
+                        .Invoke(form, new object[] { null, EventArgs.Empty });
+                    form.Close();
+                };
+                Application.Idle += idle;
+                page.Show();
+                string opener = "OpenControl" + dialog.Name.Substring("FBroadcast".Length).Replace("Page", "") + "Button";
+                ((Button)page.Controls.Find(opener, true).Single()).PerformClick();
+                Application.Idle -= idle;
             }
             return Tuple.Create(log, Recorded().Skip(before).ToArray());
         }

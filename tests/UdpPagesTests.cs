@@ -8,6 +8,7 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using LampConfTool.Config;
+using LampConfTool.Protocol.Prisavex;
 using LampConfTool.Service;
 using LampConfTool.Util;
 using Xunit;
@@ -15,7 +16,7 @@ using Xunit;
 namespace LampConfTool.Tests
 {
     /// <summary>
-    /// FMain with its message loop on its own thread, the UDP device stand-in, and the one listen
+    /// FMain (its messages pumped while a test waits), the UDP device stand-in, and the one listen
     /// (127.0.0.1:ListenLampLocalPort, bound once per process) started from the device page.
     /// </summary>
     public sealed class UdpPagesFixture : IDisposable
@@ -23,16 +24,11 @@ namespace LampConfTool.Tests
         internal readonly StandIn Devices = new StandIn("udp_devices.py");
         public readonly string LampPort = ConfigurationManager.AppSettings["ListenLampLocalPort"];
         public FMain Main;
-        private readonly Thread ui;
 
         public UdpPagesFixture()
         {
-            ManualResetEventSlim shown = new ManualResetEventSlim();
-            ui = new Thread(() => { Main = ProgramDirectory.NewFMain(); Main.Show(); shown.Set(); Application.Run(Main); });
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.IsBackground = true;
-            ui.Start();
-            shown.Wait();
+            Main = ProgramDirectory.NewFMain();
+            Main.Show();
             Ui(() =>
             {
                 Find<ComboBox>("NetworkInterfaceInfoComboBox").SelectedValue = "127.0.0.1";
@@ -42,9 +38,9 @@ namespace LampConfTool.Tests
             Assert.Contains("Listen [127.0.0.1:" + LampPort + "] started.", Ui(() => Log));
         }
 
-        public void Ui(Action action) => Main.Invoke(action);
+        public void Ui(Action action) => action();
 
-        public T Ui<T>(Func<T> func) => (T)Main.Invoke(func);
+        public T Ui<T>(Func<T> func) => func();
 
         public T Find<T>(string name) where T : Control => (T)Main.Controls.Find(name, true).Single();
 
@@ -85,6 +81,7 @@ namespace LampConfTool.Tests
         {
             for (int i = 0; i < 100 && !Ui(done); i++)
             {
+                Application.DoEvents();
                 Thread.Sleep(50);
             }
             Assert.True(Ui(done));
@@ -92,8 +89,12 @@ namespace LampConfTool.Tests
 
         public void Dispose()
         {
-            Ui(() => Main.Close());
-            ui.Join(5000);
+            Main.Close();
+            // The UDP client's receive loop, blocked in Receive, would keep the test domain from
+            // unloading: end it and close its socket.
+            object udp = typeof(PrisavexBroadcastUdpClientSingleton).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            ((CancellationTokenSource)udp.GetType().GetField("_cancellationTokenSource", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(udp)).Cancel();
+            ((System.Net.Sockets.UdpClient)udp.GetType().GetField("_udpClient", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(udp)).Close();
             Devices.Dispose();
         }
     }
