@@ -79,8 +79,8 @@ namespace LampConfTool.Tests
         }
 
         /// <summary>
-        /// A port listed when the page was made but gone at Open: the failure is logged and the
-        /// buttons stay in their closed state.
+        /// Open with no port chosen does nothing; a port listed when the page was made but gone at
+        /// Open: the failure is logged and the buttons stay in their closed state.
         /// </summary>
         [Fact]
         public void OpeningAVanishedPortLogsTheFailure()
@@ -93,6 +93,9 @@ namespace LampConfTool.Tests
             SpinWait.SpinUntil(() => !System.IO.File.Exists(Port), 5000);
             using (page)
             {
+                Find<ComboBox>(page, "SerialPortNameComboBox").SelectedIndex = -1;
+                Find<Button>(page, "SerialPortOpenButton").PerformClick();
+                Assert.Empty(log);
                 Find<ComboBox>(page, "SerialPortNameComboBox").SelectedValue = Port;
                 Find<Button>(page, "SerialPortOpenButton").PerformClick();
                 Assert.Single(log);
