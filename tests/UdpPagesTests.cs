@@ -29,18 +29,11 @@ namespace LampConfTool.Tests
         {
             Main = ProgramDirectory.NewFMain();
             Main.Show();
-            Ui(() =>
-            {
-                Find<ComboBox>("NetworkInterfaceInfoComboBox").SelectedValue = "127.0.0.1";
-                Find<ComboBox>("UdpLocalPortComboBox").SelectedValue = LampPort;
-                Find<Button>("UdpListenStartButton").PerformClick();
-            });
-            Assert.Contains("Listen [127.0.0.1:" + LampPort + "] started.", Ui(() => Log));
+            Find<ComboBox>("NetworkInterfaceInfoComboBox").SelectedValue = "127.0.0.1";
+            Find<ComboBox>("UdpLocalPortComboBox").SelectedValue = LampPort;
+            Find<Button>("UdpListenStartButton").PerformClick();
+            Assert.Contains("Listen [127.0.0.1:" + LampPort + "] started.", Log);
         }
-
-        public void Ui(Action action) => action();
-
-        public T Ui<T>(Func<T> func) => func();
 
         public T Find<T>(string name) where T : Control => (T)Main.Controls.Find(name, true).Single();
 
@@ -48,7 +41,7 @@ namespace LampConfTool.Tests
 
         public string Log => LogBox.Text;
 
-        /// <summary>Shows the tab, clears the log, leaves the one card 127.0.0.1 (UI thread).</summary>
+        /// <summary>Shows the tab, clears the log, leaves the one card 127.0.0.1.</summary>
         public void Open(int tab)
         {
             Main.Controls.OfType<TabControl>().Single().SelectedIndex = tab;
@@ -63,7 +56,7 @@ namespace LampConfTool.Tests
 
         public string Text(string name) => Find<Control>(name).Text;
 
-        public int Rows(string grid) => Ui(() => Find<DataGridView>(grid).Rows.Count);
+        public int Rows(string grid) => Find<DataGridView>(grid).Rows.Count;
 
         /// <summary>Picks row 0 of the grid as a click on it does.</summary>
         public void ClickRow(string grid)
@@ -75,16 +68,16 @@ namespace LampConfTool.Tests
         public static void Call(object page, string handler, EventArgs e = null) =>
             page.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { page, e ?? EventArgs.Empty });
 
-        public string Cell(string grid, string column) => Ui(() => Find<DataGridView>(grid).Rows[0].Cells[column].Value?.ToString());
+        public string Cell(string grid, string column) => Find<DataGridView>(grid).Rows[0].Cells[column].Value?.ToString();
 
         public void WaitUntil(Func<bool> done)
         {
-            for (int i = 0; i < 100 && !Ui(done); i++)
+            for (int i = 0; i < 100 && !done(); i++)
             {
                 Application.DoEvents();
                 Thread.Sleep(50);
             }
-            Assert.True(Ui(done));
+            Assert.True(done());
         }
 
         public void Dispose()
@@ -112,17 +105,14 @@ namespace LampConfTool.Tests
         [Fact]
         public void DevicePageStartsListenOnChosenCardAndPort()
         {
-            fx.Ui(() =>
-            {
-                fx.Open(0);
-                ComboBox port = fx.Find<ComboBox>("UdpLocalPortComboBox");
-                port.SelectedIndex = 0;
-                fx.Click("UdpListenStartButton");
-                port.SelectedValue = ConfigurationManager.AppSettings["ListenZennedorPowerLocalPort"];
-                fx.Click("UdpListenStartButton");
-                port.SelectedValue = fx.LampPort;
-                fx.Click("UdpListenStartButton");
-            });
+            fx.Open(0);
+            ComboBox port = fx.Find<ComboBox>("UdpLocalPortComboBox");
+            port.SelectedIndex = 0;
+            fx.Click("UdpListenStartButton");
+            port.SelectedValue = ConfigurationManager.AppSettings["ListenZennedorPowerLocalPort"];
+            fx.Click("UdpListenStartButton");
+            port.SelectedValue = fx.LampPort;
+            fx.Click("UdpListenStartButton");
             Assert.Equal(new[] { "Please select listen port.", "Open successful.", "Listen already started." },
                 fx.Log.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries).Select(l => l.Substring(20)));
         }
@@ -135,27 +125,25 @@ namespace LampConfTool.Tests
         public void BroadcastPageSearchesPicksAndSavesEachForm()
         {
             const string grid = "BroadcastDataGridView";
-            fx.Ui(() => { fx.Open(1); fx.Click("SearchButton"); });
+            fx.Open(1);
+            fx.Click("SearchButton");
             Assert.NotNull(fx.Devices.WaitFor("broadcast 2001"));
             fx.WaitUntil(() => fx.Rows(grid) == 1);
 
-            fx.Ui(() =>
-            {
-                fx.ClickRow(grid);
-                Assert.Equal(new object[] { "static", "127.0.0.2", "8001", "8080" }, new object[] { fx.Find<ComboBox>("ClientProtocolComboBox").SelectedValue,
-                    fx.Text("ClientIpTextBox"), fx.Text("SipAccountTextBox"), fx.Text("ApiServerPortTextBox") });
-                fx.Set("ClientGatewayTextBox", "127.0.0.9");
-                fx.Click("NetConfigSaveButton");
-                fx.Set("SipAccountTextBox", "8002");
-                fx.Set("SipPasswordTextBox", "sip-pw");
-                fx.Click("ServerConfigSaveButton");
-                fx.Set("broadcast_server_ip", "127.0.0.3");
-                fx.Set("mqtt_server_ip", "127.0.0.4");
-                fx.Set("mqtt_server_port", "1883");
-                fx.Click("uiButton1");
-                fx.Set("LinkageSceneTextBox", "7");
-                fx.Click("SendLinkageSceneButton");
-            });
+            fx.ClickRow(grid);
+            Assert.Equal(new object[] { "static", "127.0.0.2", "8001", "8080" }, new object[] { fx.Find<ComboBox>("ClientProtocolComboBox").SelectedValue,
+                fx.Text("ClientIpTextBox"), fx.Text("SipAccountTextBox"), fx.Text("ApiServerPortTextBox") });
+            fx.Set("ClientGatewayTextBox", "127.0.0.9");
+            fx.Click("NetConfigSaveButton");
+            fx.Set("SipAccountTextBox", "8002");
+            fx.Set("SipPasswordTextBox", "sip-pw");
+            fx.Click("ServerConfigSaveButton");
+            fx.Set("broadcast_server_ip", "127.0.0.3");
+            fx.Set("mqtt_server_ip", "127.0.0.4");
+            fx.Set("mqtt_server_port", "1883");
+            fx.Click("uiButton1");
+            fx.Set("LinkageSceneTextBox", "7");
+            fx.Click("SendLinkageSceneButton");
             Assert.Contains("\"client_gateway\": \"127.0.0.9\"", fx.Devices.WaitFor("broadcast 2002"));
             Assert.Contains("\"sip_password\": \"sip-pw\"", fx.Devices.WaitFor("broadcast 2107"));
             string server = fx.Devices.WaitFor("broadcast 4014");
@@ -163,12 +151,9 @@ namespace LampConfTool.Tests
             Assert.Contains("\"mqtt_server\": \"127.0.0.4:1883\"", server);
             Assert.Contains("{\"scene\": \"7\"}", fx.Devices.WaitFor("broadcast 4001"));
 
-            fx.Ui(() =>
-            {
-                fx.Open(1);
-                FMain.networkInterfaceInfos.Add(FMain.networkInterfaceInfos[0]);
-                fx.Click("SearchButton");
-            });
+            fx.Open(1);
+            FMain.networkInterfaceInfos.Add(FMain.networkInterfaceInfos[0]);
+            fx.Click("SearchButton");
             fx.WaitUntil(() => fx.Log.Split(new[] { "Handle [Search device]" }, StringSplitOptions.None).Length == 3);
             Assert.Equal(1, fx.Rows(grid));
             Assert.Equal(new[] { "127.0.0.9", "8002", "127.0.0.3" },
@@ -180,23 +165,21 @@ namespace LampConfTool.Tests
         public void LampPageSearchesPicksAndSavesNetworkAndServer()
         {
             const string grid = "LampDataGridView";
-            fx.Ui(() => { fx.Open(2); fx.Click("LampSearchButton"); });
+            fx.Open(2);
+            fx.Click("LampSearchButton");
             fx.WaitUntil(() => fx.Rows(grid) == 1);
-            fx.Ui(() =>
-            {
-                fx.ClickRow(grid);
-                Assert.Equal(new[] { "mine-ap", "8081" }, new[] { fx.Text("LampWifiNameTextBox"), fx.Text("LampApiServerPortTextBox") });
-                fx.Set("LampWifiNameTextBox", "shaft-2");
-                fx.Set("LampClientGatewayTextBox", "127.0.0.8");
-                fx.Click("LampNetConfigSaveButton");
-                fx.Set("LampSipAccountTextBox", "9005");
-                fx.Set("LampApiServerIpTextBox", "127.0.0.6");
-                fx.Click("LampServerConfigSaveButton");
-            });
+            fx.ClickRow(grid);
+            Assert.Equal(new[] { "mine-ap", "8081" }, new[] { fx.Text("LampWifiNameTextBox"), fx.Text("LampApiServerPortTextBox") });
+            fx.Set("LampWifiNameTextBox", "shaft-2");
+            fx.Set("LampClientGatewayTextBox", "127.0.0.8");
+            fx.Click("LampNetConfigSaveButton");
+            fx.Set("LampSipAccountTextBox", "9005");
+            fx.Set("LampApiServerIpTextBox", "127.0.0.6");
+            fx.Click("LampServerConfigSaveButton");
             Assert.Contains("\"mac\": \"02:00:00:00:00:02\", \"wifi_name\": \"shaft-2\"", fx.Devices.WaitFor("lamp 2002"));
             Assert.Contains("\"api_server_ip\": \"127.0.0.6\", \"api_server_port\": 8081", fx.Devices.WaitFor("lamp 2003"));
 
-            fx.Ui(() => fx.Click("LampSearchButton"));
+            fx.Click("LampSearchButton");
             fx.WaitUntil(() => fx.Cell(grid, "SIP账号") == "9005");
             Assert.Equal(new object[] { "shaft-2", "127.0.0.8", 1 }, new object[] { fx.Cell(grid, "Wifi名称"), fx.Cell(grid, "网关"), fx.Rows(grid) });
         }
