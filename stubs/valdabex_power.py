@@ -7,23 +7,10 @@ poly/init, low byte first, taken over all 8 bytes with the last two still zero, 
 PowerProtocol makes it). Query (04 7533 0011) gets address, 04, 34, a 34-byte body, CRC (39
 bytes); discharge (05 0001 0000) and end discharge (05 0001 0001) set the discharging flag and
 get address, 05, the written value's low byte, CRC (5 bytes), the layout the page decodes.
-Prints `ready`, then one line per command.
+Prints `ready`, then one line per command (the loop is in power_controller.py).
 """
-import re, socket, struct, sys, os
-
-def crc16(data):
-    crc = 0xFFFF
-    for b in data:
-        crc ^= b
-        for _ in range(8):
-            crc = (crc >> 1) ^ 0xA001 if crc & 1 else crc >> 1
-    return bytes([crc & 0xFF, crc >> 8])
-
-def port():
-    if len(sys.argv) > 1:
-        return int(sys.argv[1])
-    cfg = open(os.path.join(os.path.dirname(__file__), '..', 'tests', 'App.config')).read()
-    return int(re.search(r'"ListenPrisavexPowerLocalPort" value="(\d+)"', cfg).group(1))
+import struct
+from power_controller import crc16, serve
 
 state = {'discharging': False, 'capacity': 100}
 fuse_currents = [300, 120, 0, 45, 0, 0]
@@ -54,24 +41,4 @@ def answer(req):
         return ('discharge' if val == 0 else 'end discharge'), bytes([addr, 0x05, val])
     return 'unknown', bytes([addr, fn | 0x80, 0x01])
 
-srv = socket.socket()
-srv.setsockopt(socket.SOL_SOCKET, socket.SO_REUSEADDR, 1)
-srv.bind(('127.0.0.2', port()))
-srv.listen(5)
-print('ready', flush=True)
-while True:
-    conn, _ = srv.accept()
-    with conn:
-        req = b''
-        while len(req) < 8:
-            part = conn.recv(8 - len(req))
-            if not part:
-                break
-            req += part
-        if len(req) < 8:
-            print('short request ' + req.hex(' '), flush=True)
-            continue
-        name, reply = answer(req)
-        print(name + ' ' + req.hex(' '), flush=True)
-        if reply:
-            conn.sendall(reply + crc16(reply))
+serve('ListenPrisavexPowerLocalPort', answer)

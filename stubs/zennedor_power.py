@@ -7,23 +7,10 @@ Each connection brings one 8-byte frame: address, function, register, value/coun
 tool's PowerProtocol makes it). Reads (04) get address, 04, length, content, CRC: power status
 7536 and battery 753C 2 bytes, outputs 7544 8 bytes (status/current per output); discharge
 (05 0001 00FF) and end discharge (05 0001 0000) set the discharging flag and are echoed.
-Prints `ready`, then one line per command.
+Prints `ready`, then one line per command (the loop is in power_controller.py).
 """
-import re, socket, struct, sys, os
-
-def crc16(data):
-    crc = 0xFFFF
-    for b in data:
-        crc ^= b
-        for _ in range(8):
-            crc = (crc >> 1) ^ 0xA001 if crc & 1 else crc >> 1
-    return bytes([crc & 0xFF, crc >> 8])
-
-def port():
-    if len(sys.argv) > 1:
-        return int(sys.argv[1])
-    cfg = open(os.path.join(os.path.dirname(__file__), '..', 'tests', 'App.config')).read()
-    return int(re.search(r'"ListenZennedorPowerLocalPort" value="(\d+)"', cfg).group(1))
+import struct
+from power_controller import crc16, serve
 
 state = {'discharging': False}
 output_currents = [30, 12, 0, 5]
@@ -57,24 +44,4 @@ def answer(req):
         return ('discharge' if val else 'end discharge'), req[:6]
     return 'unknown', bytes([addr, fn | 0x80, 0x02])
 
-srv = socket.socket()
-srv.setsockopt(socket.SOL_SOCKET, socket.SO_REUSEADDR, 1)
-srv.bind(('127.0.0.2', port()))
-srv.listen(5)
-print('ready', flush=True)
-while True:
-    conn, _ = srv.accept()
-    with conn:
-        req = b''
-        while len(req) < 8:
-            part = conn.recv(8 - len(req))
-            if not part:
-                break
-            req += part
-        if len(req) < 8:
-            print('short request ' + req.hex(' '), flush=True)
-            continue
-        name, reply = answer(req)
-        print(name + ' ' + req.hex(' '), flush=True)
-        if reply:
-            conn.sendall(reply + crc16(reply))
+serve('ListenZennedorPowerLocalPort', answer)
