@@ -4,7 +4,7 @@
 set -e
 cd "$(dirname "$0")"
 need=""
-for p in mono-devel libgdiplus xvfb xauth snmpd snmp socat gcc libc6-dev openssh-server python3; do
+for p in mono-devel libgdiplus xvfb xauth snmpd snmp socat gcc libc6-dev openssh-server python3 fonts-wqy-microhei; do
     dpkg -s "$p" >/dev/null 2>&1 || need="$need $p"
 done
 if [ -n "$need" ]; then
