@@ -1,5 +1,7 @@
 using System.Collections.Generic;
+using System.IO.Ports;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using LampConfTool.Service;
@@ -49,8 +51,8 @@ namespace LampConfTool.Tests
         }
 
         /// <summary>
-        /// Pick the port, open with the settings file's defaults, send the typed text as a framed
-        /// 485 message, see the device's reply logged, close.
+        /// Pick the port, open with the settings file's defaults and even parity, send the typed
+        /// text as a framed 485 message, see the device's reply logged, close.
         /// </summary>
         [Fact]
         public void OpenSendLogReplyClose()
@@ -63,8 +65,10 @@ namespace LampConfTool.Tests
                 Assert.Equal(Port, names.SelectedValue);
                 Assert.Equal("9600", Find<ComboBox>(page, "BaudRateComboBox").SelectedValue);
                 Assert.Equal("8", Find<ComboBox>(page, "DataBitsComboBox").SelectedValue);
+                Find<ComboBox>(page, "ParityComboBox").SelectedValue = "Even";
                 Find<Button>(page, "SerialPortOpenButton").PerformClick();
                 Assert.True(Logged("连接 [" + Port + "] 成功"));
+                Assert.Equal(Parity.Even, ((SerialPort)typeof(FSerialPortToolPage).GetField("_serialPort", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page)).Parity);
 
                 Find<TextBox>(page, "SendMessageTextBox").Text = "AB";
                 Find<Button>(page, "SerialPortSendButton").PerformClick();
@@ -133,7 +137,7 @@ namespace LampConfTool.Tests
             string Keys(string name) => string.Join(",", service.GetSerialPortConfigComboBoxItems("Data/serialport_config.json", name).Select(i => i.Key + "=" + i.Value));
             Assert.Equal("2400=2400,4800=4800,9600=9600,19200=19200,38400=38400,57600=57600,115200=115200", Keys(Constant.SERIALPORT_CONFIG_PROP_NAME_BAUDRATE));
             Assert.Equal("7=7,8=8", Keys(Constant.SERIALPORT_CONFIG_PROP_NAME_DATABITS));
-            Assert.Equal("None=None", Keys(Constant.SERIALPORT_CONFIG_PROP_NAME_PARITY));
+            Assert.Equal("None=None,Odd=Odd,Even=Even", Keys(Constant.SERIALPORT_CONFIG_PROP_NAME_PARITY));
             Assert.Equal("1=1,1.5=1.5,2=2", Keys(Constant.SERIALPORT_CONFIG_PROP_NAME_STOPBITS));
         }
     }

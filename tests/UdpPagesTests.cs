@@ -217,8 +217,9 @@ namespace LampConfTool.Tests
         }
 
         /// <summary>
-        /// Saves with no device chosen give the no-MAC message; a reply counts only on its active
-        /// page, and one without data is reported, not thrown.
+        /// Saves with no device chosen give the no-MAC message, and a click on an empty lamp grid
+        /// does nothing; a non-numeric port is reported; a reply counts only on its active page,
+        /// and one without data is reported, not thrown.
         /// </summary>
         [Fact]
         public void PagesRefuseSavesWithoutDeviceAndReportBadReplies()
@@ -226,11 +227,30 @@ namespace LampConfTool.Tests
             List<string> log = new List<string>();
             var broadcast = new FBroadcastConfigPage(m => log.Add(m));
             var lamp = new FLampConfigPage(m => log.Add(m));
-            foreach (string handler in new[] { "NetConfigSave", "ServerConfigSave", "SendLinkageScene", "LampNetConfigSave", "LampServerConfigSave" })
+            string[] saves = { "NetConfigSaveButton", "ServerConfigSaveButton", "SendLinkageSceneButton", "uiButton1", "LampNetConfigSaveButton", "LampServerConfigSaveButton" };
+            foreach (string handler in saves)
             {
-                UdpPagesFixture.Call(handler.StartsWith("Lamp") ? (Form)lamp : broadcast, handler + "Button_Click");
+                UdpPagesFixture.Call(handler.StartsWith("Lamp") ? (Form)lamp : broadcast, handler + "_Click");
             }
-            Assert.Equal(Enumerable.Repeat("设备缺少Mac地址，无法保存", 5), log);
+            Assert.Equal(Enumerable.Repeat("设备缺少Mac地址，无法保存", 6), log);
+            UdpPagesFixture.Call(lamp, "LampDataGridView_CellClick", new DataGridViewCellEventArgs(0, -1));
+            Assert.Equal(6, log.Count);
+
+            log.Clear();
+            broadcast.checkedClientMac = lamp.checkedClientMac = "02:01";
+            Action<Form, string, string> port = (page, box, text) => page.Controls.Find(box, true).Single().Text = text;
+            port(lamp, "LampApiServerPortTextBox", "80a");
+            UdpPagesFixture.Call(lamp, "LampServerConfigSaveButton_Click");
+            port(broadcast, "ApiServerPortTextBox", "");
+            UdpPagesFixture.Call(broadcast, "ServerConfigSaveButton_Click");
+            port(broadcast, "broadcast_server_ip", "127.0.0.3");
+            foreach (string box in new[] { "broadcast_server_port", "ApiServerPortTextBox", "mqtt_server_port" })
+            {
+                port(broadcast, box, "x");
+                UdpPagesFixture.Call(broadcast, "uiButton1_Click");
+                port(broadcast, box, "1");
+            }
+            Assert.Equal(Enumerable.Repeat("端口格式错误，无法保存", 5), log);
 
             log.Clear();
             byte[] noData = Encoding.UTF8.GetBytes("{\"cmd\":2001,\"mac\":\"02:01\"}");

@@ -217,7 +217,7 @@ namespace LampConfTool.Config
         /// <param name="broadcastDevice">broadcastDevice</param>
         private void SetBroadcastDataGridViewRow(int index, BroadcastDevice broadcastDevice)
         {
-            // Mac is the match key and is left as it is; Version is also not rewritten on update.
+            // Mac is the match key and is left as it is.
             BroadcastDataGridView.Rows[index].Cells["Protocol"].Value = broadcastDevice.Protocol;
             BroadcastDataGridView.Rows[index].Cells["IP"].Value = broadcastDevice.Ip;
             BroadcastDataGridView.Rows[index].Cells["Netmask"].Value = broadcastDevice.NetMask;
@@ -225,6 +225,7 @@ namespace LampConfTool.Config
             BroadcastDataGridView.Rows[index].Cells["SIP Account"].Value = broadcastDevice.SipAccount;
             BroadcastDataGridView.Rows[index].Cells["Server IP"].Value = broadcastDevice.ApiServerIp;
             BroadcastDataGridView.Rows[index].Cells["Server Port"].Value = broadcastDevice.ApiServerPort;
+            BroadcastDataGridView.Rows[index].Cells["Firmware"].Value = broadcastDevice.Version;
         }
 
         /// <summary>
@@ -575,9 +576,12 @@ namespace LampConfTool.Config
             // The password is not in the grid, so whatever is typed in the box is sent, including
             // an empty string.
             string sipPassword = SipPasswordTextBox.Text;
-            // Convert.ToInt32 throws on an empty or non-numeric port, and that exception is not
-            // caught here.
-            int sipServerPort = Convert.ToInt32(ApiServerPortTextBox.Text);
+            // An empty or non-numeric port is reported and nothing is sent.
+            if (!int.TryParse(ApiServerPortTextBox.Text, out int sipServerPort))
+            {
+                ChangeMessage("端口格式错误，无法保存");
+                return;
+            }
 
             //send
             BroadcastCmdService broadcastCmdService = new BroadcastCmdService();
@@ -718,6 +722,13 @@ namespace LampConfTool.Config
 
         private void uiButton1_Click(object sender, EventArgs e)
         {
+            //CheckMac
+            if (string.IsNullOrEmpty(checkedClientMac))
+            {
+                ChangeMessage("设备缺少Mac地址，无法保存");
+                return;
+            }
+
             var broadcastCmdService = new BroadcastCmdService();
             // Each required field is checked in turn, and the first empty one ends the save with
             // nothing sent and no message shown.
@@ -730,9 +741,12 @@ namespace LampConfTool.Config
             {
                 return;
             }
-            // The empty case is checked above, but non-numeric text still makes Convert.ToInt32
-            // throw.
-            int port = Convert.ToInt32(broadcast_server_port.Text);
+            // The empty case is checked above; non-numeric text is reported and nothing is sent.
+            if (!int.TryParse(broadcast_server_port.Text, out int port))
+            {
+                ChangeMessage("端口格式错误，无法保存");
+                return;
+            }
 
             string sipAccount = SipAccountTextBox.Text;
             string sip_password = SipPasswordTextBox.Text;
@@ -751,7 +765,11 @@ namespace LampConfTool.Config
             {
                 return;
             }
-            int sipServerPort = Convert.ToInt32(ApiServerPortTextBox.Text);
+            if (!int.TryParse(ApiServerPortTextBox.Text, out int sipServerPort))
+            {
+                ChangeMessage("端口格式错误，无法保存");
+                return;
+            }
 
 
             string mqttServerIp = mqtt_server_ip.Text;
@@ -759,15 +777,18 @@ namespace LampConfTool.Config
             {
                 return;
             }
-            int mqttServerPort = Convert.ToInt32(mqtt_server_port.Text);
+            if (!int.TryParse(mqtt_server_port.Text, out int mqttServerPort))
+            {
+                ChangeMessage("端口格式错误，无法保存");
+                return;
+            }
 
             if (networkInterfaceInfos.Count > 0)
             {
                 //send data --> the all net interfaces
                 foreach (NetworkInterfaceInfo networkInterfaceInfo in FMain.networkInterfaceInfos)
                 {
-                    // The target is given by checkedClientIp alone, and this handler does not
-                    // check that a device is selected first.
+                    // The target is the selected device's checkedClientIp.
                     string sendData = broadcastCmdService.CmdBroadcastTCPServerConfig(networkInterfaceInfo.Address, checkedClientIp, sipServerIp, sipServerPort, sipAccount, sip_password, broadcast_server_ip.Text, port, mqttServerIp, mqttServerPort);
                     ChangeMessage(sendData);
                 }

@@ -169,7 +169,8 @@ namespace LampConfTool.Config
 
         /// <summary>
         /// The row is found by MAC, so the MAC cell is left as it is. Cells here are looked up by
-        /// header text, while the click handler looks them up by data property name.
+        /// header text; the click handler's "Mac" and "Ip" find the "MAC" and "IP" columns, as
+        /// column names are matched ignoring case.
         /// </summary>
         private void SetLampDataGridViewRow(int index, LampDevice lampDevice)
         {
@@ -181,6 +182,7 @@ namespace LampConfTool.Config
             LampDataGridView.Rows[index].Cells["SIP账号"].Value = lampDevice.SipAccount;
             LampDataGridView.Rows[index].Cells["API服务地址"].Value = lampDevice.ApiServerIp;
             LampDataGridView.Rows[index].Cells["API服务端口"].Value = lampDevice.ApiServerPort;
+            LampDataGridView.Rows[index].Cells["固件版本"].Value = lampDevice.Version;
         }
 
         private LampDevice GetLampDataGridViewRow(DataGridViewRow row)
@@ -215,6 +217,11 @@ namespace LampConfTool.Config
         private void LampDataGridView_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             int index = LampDataGridView.SelectedIndex;
+            // SelectedIndex is -1 when a click lands outside any data row, such as on a header.
+            if (index == -1)
+            {
+                return;
+            }
 
             DataGridViewRow row = LampDataGridView.Rows[index];
             String mac = row.Cells["Mac"].Value.ToString();
@@ -346,9 +353,13 @@ namespace LampConfTool.Config
 
             string sipAccount = LampSipAccountTextBox.Text;
             string apiServerIp = LampApiServerIpTextBox.Text;
-            // The port text must parse as an int. Empty or non-numeric text throws FormatException
-            // before anything is sent.
-            int apiServerPort = Convert.ToInt32(LampApiServerPortTextBox.Text);
+            // The port text must parse as an int. Empty or non-numeric text is reported and
+            // nothing is sent.
+            if (!int.TryParse(LampApiServerPortTextBox.Text, out int apiServerPort))
+            {
+                ChangeMessage("端口格式错误，无法保存");
+                return;
+            }
 
             LampCmdService cmdService = new LampCmdService();
 

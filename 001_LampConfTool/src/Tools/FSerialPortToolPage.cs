@@ -211,6 +211,14 @@ namespace LampConfTool.Tools
             {
                 return Parity.None;
             } 
+            else if (parity.Equals("Odd"))
+            {
+                return Parity.Odd;
+            }
+            else if (parity.Equals("Even"))
+            {
+                return Parity.Even;
+            }
             return Parity.None;
         }
 
