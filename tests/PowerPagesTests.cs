@@ -1,7 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using LampConfTool.Device;
 using LampConfTool.Util;
@@ -35,6 +39,25 @@ namespace LampConfTool.Tests
         private static byte[] Bytes(string hex)
         {
             return hex.Split(' ').Select(h => Convert.ToByte(h, 16)).ToArray();
+        }
+
+        /// <summary>A device on 127.0.0.2 that sends its reply in two segments, 200 ms apart.</summary>
+        private static Task SplitReply(int port, string first, string rest)
+        {
+            TcpListener listener = new TcpListener(IPAddress.Parse("127.0.0.2"), port);
+            listener.Start();
+            return Task.Run(() =>
+            {
+                using (TcpClient client = listener.AcceptTcpClient())
+                {
+                    NetworkStream stream = client.GetStream();
+                    stream.Read(new byte[8], 0, 8);
+                    stream.Write(Bytes(first), 0, Bytes(first).Length);
+                    Thread.Sleep(200);
+                    stream.Write(Bytes(rest), 0, Bytes(rest).Length);
+                }
+                listener.Stop();
+            });
         }
 
         [Fact]
@@ -73,7 +96,8 @@ namespace LampConfTool.Tests
 
         /// <summary>
         /// Bit fields and 16-bit values of the query body; a short reply is logged, not thrown, and
-        /// keeps the body label; another active page drops the reply unlogged.
+        /// keeps the body label; another active page drops the reply unlogged; a reply in two
+        /// segments is read whole.
         /// </summary>
         [Fact]
         public void ValdabexDecoderFieldsShortReplyAndInactivePage()
@@ -100,6 +124,13 @@ namespace LampConfTool.Tests
                 page.Process(2, Bytes("09 05 00 00 00"));
                 Assert.Equal("--> 07", label("Addr"));
                 Assert.Equal(logged, log.Count);
+
+                Loopback(1008);
+                Field(page, "ValdabexPowerManageClientIpTextBox").Text = "127.0.0.2";
+                Task device = SplitReply(9003, "01 04 22 E4 9E", "FF FF 01 2C " + string.Join(" ", Enumerable.Repeat("00", 26)) + " 80 01 AA BB");
+                Click(page, "ValdabexPowerManageSearchButton_Click");
+                Assert.True(device.Wait(5000));
+                Assert.Equal(new[] { "--> 01", body, "--> AA BB" }, new[] { label("Addr"), label("MsgBody"), label("Ver") });
             }
         }
 
@@ -139,7 +170,8 @@ namespace LampConfTool.Tests
 
         /// <summary>
         /// Length byte and 2-bit masks, a 2-byte content for an outputs reply, a reply shorter than
-        /// its length, an inactive page, and no device listening (logged by the click handler).
+        /// its length, an inactive page, a reply in two segments, and no device listening (logged
+        /// by the click handler).
         /// </summary>
         [Fact]
         public void ZennedorDecoderRulesAndErrors()
@@ -168,6 +200,11 @@ namespace LampConfTool.Tests
                 Assert.Equal(logged, log.Count);
 
                 Field(page, "ZennedorPowerManageClientIpTextBox").Text = "127.0.0.2";
+                FMain.activePageIndex = 1009;
+                Task device = SplitReply(9004, "01 04 08", "FF 01 7F 02 C0 FF 3F 00 33 44");
+                Click(page, "ZennedorPowerManageCollectPowerOutButton_Click");
+                Assert.True(device.Wait(5000));
+                Assert.Equal(new[] { outputs, "--> 33 44" }, new[] { label("Content"), label("Ver") });
                 Click(page, "ZennedorPowerManageCollectPowerStatusButton_Click");
                 Assert.Equal(Constant.LOG_TITLE_TCP_SEND + "异常，System.Exception: " + Constant.LOG_TITLE_CMD_SEND + "网卡 [127.0.0.1] 发送 [电源命令] 异常",
                     log.Last().Split('\n')[0].TrimEnd('\r'));

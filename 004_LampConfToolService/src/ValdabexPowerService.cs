@@ -17,9 +17,9 @@ namespace LampConfTool.Service
         /// </summary>
         public byte[] SendPowerCmd(string localIp, int localPort, string targetIp, int targetPort, int method, byte[] bytes)
         {
+            Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
             try
             {
-                Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                 socket.Connect(new IPEndPoint(IPAddress.Parse(targetIp), targetPort));
                 socket.Send(bytes);
                 string bytesStr = bytesTransformationFunction.BytesToHexString(bytes);
@@ -28,17 +28,27 @@ namespace LampConfTool.Service
                 {
                     receiveBytes = new byte[39];
                 }
-                // One Receive call may return only part of the reply. The full buffer is returned,
-                // so missing bytes read as zero.
+                // A reply may arrive in several segments: reading goes on until the buffer is full,
+                // the device closes, or nothing more comes within a second. Only the bytes received
+                // are returned.
                 int n = socket.Receive(receiveBytes);
-                socket.Close();
+                int r = n;
+                while (r > 0 && n < receiveBytes.Length && socket.Poll(1000000, SelectMode.SelectRead))
+                {
+                    r = socket.Receive(receiveBytes, n, receiveBytes.Length - n, SocketFlags.None);
+                    n += r;
+                }
+                Array.Resize(ref receiveBytes, n);
                 return receiveBytes;
             }
             catch (Exception ex)
             {
-                // The message includes the full exception text. If an exception occurs, the socket
-                // is not closed.
+                // The message includes the full exception text.
                 throw new Exception(Constant.LOG_TITLE_CMD_SEND + "网卡 [" + localIp + "] 发送 [电源命令] 异常，" + ex);
+            }
+            finally
+            {
+                socket.Close();
             }
         }
 

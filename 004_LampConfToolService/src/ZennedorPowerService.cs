@@ -13,15 +13,15 @@ namespace LampConfTool.Service
     public class ZennedorPowerService
     {
         /// <summary>
-        /// Opens a new TCP connection for each command and closes it after one read. The reply
-        /// buffer size depends on method: 17 bytes for method 2, 8 bytes for methods 4 and 5, and 7
-        /// bytes otherwise.
+        /// Opens a new TCP connection for each command and closes it once the reply is read. The
+        /// reply buffer size depends on method: 17 bytes for method 2, 8 bytes for methods 4 and 5,
+        /// and 7 bytes otherwise.
         /// </summary>
         public byte[] SendPowerCmd(string localIp, int localPort, string targetIp, int targetPort, int method, byte[] bytes)
         {
+            Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
             try
             {
-                Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                 socket.Connect(new IPEndPoint(IPAddress.Parse(targetIp), targetPort));
                 socket.Send(bytes);
                 string bytesStr = bytesTransformationFunction.BytesToHexString(bytes);
@@ -34,18 +34,28 @@ namespace LampConfTool.Service
                 {
                     receiveBytes = new byte[8];
                 }
-                // A single Receive call may return fewer bytes than the buffer holds. The whole
-                // buffer is returned anyway, so unfilled bytes stay zero. For example, 5 bytes
-                // received into the 7-byte buffer leaves two trailing zeros.
+                // A reply may arrive in several segments: reading goes on until the buffer is full,
+                // the device closes, or nothing more comes within a second. Only the bytes received
+                // are returned, so a 5-byte reply gives 5 bytes, not 7.
                 int n = socket.Receive(receiveBytes);
-                socket.Close();
+                int r = n;
+                while (r > 0 && n < receiveBytes.Length && socket.Poll(1000000, SelectMode.SelectRead))
+                {
+                    r = socket.Receive(receiveBytes, n, receiveBytes.Length - n, SocketFlags.None);
+                    n += r;
+                }
+                Array.Resize(ref receiveBytes, n);
                 return receiveBytes;
             }
             catch (Exception)
             {
                 // The original exception is dropped here; only the network card IP is kept in the
-                // message. If Connect or Send fails, the socket is not closed.
+                // message.
                 throw new Exception(Constant.LOG_TITLE_CMD_SEND + "网卡 [" + localIp + "] 发送 [电源命令] 异常");
+            }
+            finally
+            {
+                socket.Close();
             }
         }
 
