@@ -69,9 +69,13 @@ namespace LampConfTool.Protocol.Prisavex
                         // Receive overwrites _serverEndPoint with the sender of this datagram, and
                         // that endpoint is what the event reports.
                         byte[] buf = _udpClient.Receive(ref _serverEndPoint);
-                        // If no handler is subscribed this throws, the empty catch swallows it,
-                        // and the datagram is lost.
-                        SOCKETEventArrive(buf, _serverEndPoint);
+                        // With no handler subscribed the datagram is dropped.
+                        SOCKETEventArrive?.Invoke(buf, _serverEndPoint);
+                    }
+                    catch (ObjectDisposedException)
+                    {
+                        // The socket was closed: the loop ends instead of spinning on it.
+                        break;
                     }
                     catch (Exception)
                     {

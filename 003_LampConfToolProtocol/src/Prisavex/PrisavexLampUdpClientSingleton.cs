@@ -66,9 +66,13 @@ namespace LampConfTool.Protocol.Prisavex
                         // Blocks until a datagram arrives, then replaces _serverEndPoint with its
                         // source address.
                         byte[] buf = _udpClient.Receive(ref _serverEndPoint);
-                        // Any exception, including a missing subscriber, is swallowed and the loop
-                        // keeps running.
-                        SOCKETEventArrive(buf, _serverEndPoint);
+                        // With no handler subscribed the datagram is dropped.
+                        SOCKETEventArrive?.Invoke(buf, _serverEndPoint);
+                    }
+                    catch (ObjectDisposedException)
+                    {
+                        // The socket was closed: the loop ends instead of spinning on it.
+                        break;
                     }
                     catch (Exception)
                     {
