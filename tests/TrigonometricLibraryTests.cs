@@ -93,6 +93,27 @@ namespace LampConfTool.Tests
         }
 
         [Fact]
+        public void TwoStateKalmanStep()
+        {
+            // P = I: A·P·Aᵀ + Q = [[2+q, 1], [1, 1+q]]; gain = P'H / (H P' H + r) is about (1, 0.5),
+            // and (I - K·H)·P' leaves P[0,1] about 0 and P[1,1] about 1 + q - 0.5.
+            var s = new Filtration.kalman2_state();
+            Filtration.kalman2_init(ref s, new double[] { 0, 0 }, new double[,] { { 1, 0 }, { 0, 1 } });
+            Filtration.kalman2_filter(ref s, 1);
+            Assert.Equal(1, s.gain[0], 4);
+            Assert.Equal(0.5, s.gain[1], 4);
+            Assert.Equal(0, s.p[0, 1], 4);
+            Assert.Equal(0.5, s.p[1, 1], 4);
+        }
+
+        [Fact]
+        public void TrimmedMeanOfEqualSamplesIsThatSample()
+        {
+            var queue = new double[] { 0, 2, 2, 2 };
+            Assert.Equal(2, Filtration.Filter(ref queue, 2, 4));
+        }
+
+        [Fact]
         public void SpeedPerTag()
         {
             var table = new SpeedHashTableClass();

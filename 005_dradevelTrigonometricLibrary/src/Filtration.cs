@@ -143,13 +143,17 @@ namespace dradevel.TrigonometricLibrary
             // the updated first state, not the previous one.
             state.x[1] = state.A[1, 0] * state.x[0] + state.A[1, 1] * state.x[1];
 
-            /* p(n|n-1)=A^2*p(n-1|n-1)+q */
-            state.p[0, 0] = state.A[0, 0] * state.p[0, 0] + state.A[0, 1] * state.p[1, 0] + state.q[0];
-            // Both covariance rows are recomputed in place, so entries written earlier in this
-            // block feed the later lines; reordering these four lines changes the result.
-            state.p[0, 1] = state.A[0, 0] * state.p[0, 1] + state.A[1, 1] * state.p[1, 1];
-            state.p[1, 0] = state.A[1, 0] * state.p[0, 0] + state.A[0, 1] * state.p[1, 0];
-            state.p[1, 1] = state.A[1, 0] * state.p[0, 1] + state.A[1, 1] * state.p[1, 1] + state.q[1];
+            /* p(n|n-1)=A*p(n-1|n-1)*A'+q */
+            // temp0, temp1, temp2 and p[1, 1] first take A*p from the old entries; the next four
+            // lines multiply that by A'.
+            temp0 = state.A[0, 0] * state.p[0, 0] + state.A[0, 1] * state.p[1, 0];
+            temp1 = state.A[0, 0] * state.p[0, 1] + state.A[0, 1] * state.p[1, 1];
+            temp2 = state.A[1, 0] * state.p[0, 0] + state.A[1, 1] * state.p[1, 0];
+            state.p[1, 1] = state.A[1, 0] * state.p[0, 1] + state.A[1, 1] * state.p[1, 1];
+            state.p[0, 0] = temp0 * state.A[0, 0] + temp1 * state.A[0, 1] + state.q[0];
+            state.p[0, 1] = temp0 * state.A[1, 0] + temp1 * state.A[1, 1];
+            state.p[1, 0] = temp2 * state.A[0, 0] + state.p[1, 1] * state.A[0, 1];
+            state.p[1, 1] = temp2 * state.A[1, 0] + state.p[1, 1] * state.A[1, 1] + state.q[1];
 
             temp0 = state.p[0, 0] * state.H[0] + state.p[0, 1] * state.H[1];
             temp1 = state.p[1, 0] * state.H[0] + state.p[1, 1] * state.H[1];
@@ -163,10 +167,13 @@ namespace dradevel.TrigonometricLibrary
             state.x[0] = state.x[0] + state.gain[0] * (z_measure - temp2);
             state.x[1] = state.x[1] + state.gain[1] * (z_measure - temp2);
 
-            state.p[0, 0] = (1 - state.gain[0] * state.H[0]) * state.p[0, 0];
-            state.p[0, 1] = (1 - state.gain[0] * state.H[1]) * state.p[0, 1];
-            state.p[1, 0] = (1 - state.gain[1] * state.H[0]) * state.p[1, 0];
-            state.p[1, 1] = (1 - state.gain[1] * state.H[1]) * state.p[1, 1];
+            /* p(n|n)=(I-K*H)*p(n|n-1) = p(n|n-1) - K*(H*p(n|n-1)) */
+            temp0 = state.H[0] * state.p[0, 0] + state.H[1] * state.p[1, 0];
+            temp1 = state.H[0] * state.p[0, 1] + state.H[1] * state.p[1, 1];
+            state.p[0, 0] = state.p[0, 0] - state.gain[0] * temp0;
+            state.p[0, 1] = state.p[0, 1] - state.gain[0] * temp1;
+            state.p[1, 0] = state.p[1, 0] - state.gain[1] * temp0;
+            state.p[1, 1] = state.p[1, 1] - state.gain[1] * temp1;
 
             // Only the first state is returned; the second stays in state for the next call.
             return state.x[0];
@@ -337,10 +344,9 @@ namespace dradevel.TrigonometricLibrary
             }
 
             count = QueueLen - 2;
-            // Drops the largest and smallest of the QueueLen values and adds count / 2 before
-            // dividing. Example: QueueLen 6 gives count 4; values 1,2,3,4,5,6 leave sum 14, plus 2
-            // gives 16, and 16 / 4 = 4.
-            sum = sum - max - min + count / 2;
+            // Drops the largest and smallest of the QueueLen values and averages the rest.
+            // Example: QueueLen 6 gives count 4; values 1,2,3,4,5,6 leave sum 14, and 14 / 4 = 3.5.
+            sum = sum - max - min;
             sum /= count;
 
             return sum;
