@@ -123,13 +123,14 @@ namespace LampConfTool.Tests
             Assert.Equal(0, table.AvgSpeed("tag"));
             Assert.Equal(100002u, table.LastUpdateTime("tag"));
             Assert.Equal(0u, table.LastUpdateTime("other"));
+            Assert.Equal(0, table.AvgSpeed("other"));
+            Assert.Equal(0, table.InstantaneousSpeed("other"));
         }
 
         [Fact]
-        public void UnixTimeFromBeijingEpochInLocalZone()
+        public void UnixTimeIsUtcEpochInLocalZone()
         {
-            var offset = TimeZone.CurrentTimeZone.GetUtcOffset(new DateTime(1970, 1, 1));
-            var expected = new DateTime(1970, 1, 2, 9, 0, 0) + offset;
+            var expected = DateTimeOffset.FromUnixTimeSeconds(90000).LocalDateTime;
             Assert.Equal(expected, TimeClass.UnixTimeToDateTime(90000));
             Assert.Equal(expected.ToString("yyyy-MM-dd HH:mm:ss"), TimeClass.UnixTimeToDateTimeString(90000));
         }

@@ -56,10 +56,9 @@ namespace dradevel.TrigonometricLibrary
             CardSpeedInfo_Hashtable_ReadWriteLock.EnterReadLock();
             try
             {
-                // An unknown tag gives null here, and the dereference throws. The read lock is
-                // still released, because the exit is in finally.
+                // An unknown tag gives null here and leaves 0, as in LastUpdateTime.
                 SpeedClass sp = (SpeedClass)CardSpeedInfo_Hashtable[tagid];
-                re = sp.AvgSpeed;
+                if (sp != null) re = sp.AvgSpeed;
             }
             finally
             {
@@ -74,7 +73,7 @@ namespace dradevel.TrigonometricLibrary
             try
             {
                 SpeedClass sp = (SpeedClass)CardSpeedInfo_Hashtable[tagid];
-                re = sp.InstantaneousSpeed;
+                if (sp != null) re = sp.InstantaneousSpeed;
             }
             finally
             {
@@ -90,7 +89,7 @@ namespace dradevel.TrigonometricLibrary
             UInt32 re = 0;
             try
             {
-                // Unlike the speed getters, an unknown tag is caught here and 0 is returned.
+                // An unknown tag is caught here and 0 is returned.
                 CardSpeedInfo_Hashtable_ReadWriteLock.EnterReadLock();
                 SpeedClass sp = (SpeedClass)CardSpeedInfo_Hashtable[tagid];
                 re = sp.LastUpdateTime;
@@ -267,15 +266,15 @@ namespace dradevel.TrigonometricLibrary
         public static DateTime UnixTimeToDateTime(UInt32 stamp)
         {
             DateTime dateTime = System.DateTime.MinValue;
-            // The epoch is passed through the machine's local time zone conversion, so the result
-            // depends on the machine's settings.
-            dateTime = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1, 8, 0, 0)).AddSeconds(stamp);
+            // The stamp counts from 1970-01-01 00:00 UTC; the result is converted once to the
+            // machine's local time zone.
+            dateTime = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1, 0, 0, 0).AddSeconds(stamp));
             return dateTime;
         }
         public static string UnixTimeToDateTimeString(UInt32 stamp)
         {
             DateTime dateTime = System.DateTime.MinValue;
-            dateTime = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1, 8, 0, 0)).AddSeconds(stamp);
+            dateTime = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1, 0, 0, 0).AddSeconds(stamp));
             return dateTime.ToString("yyyy-MM-dd HH:mm:ss");
         }
     }
