@@ -74,6 +74,19 @@ namespace LampConfTool.Tests
             Assert.Equal(1, z.Y, 6);
         }
 
+        [Theory]
+        [InlineData(4, 0, 0, 0, 4, 4, 1, 2)]     // B has the smallest X
+        [InlineData(4, 0, 4, 4, 0, 0, 1, 2)]     // C has the smallest X
+        [InlineData(0, 0, 4, 4, 4, 0, 3, 0.5)]   // tag below the line AB
+        [InlineData(0, 0, 4, -2, 4, 4, 2, 1)]    // B below A
+        public void ThreePointOrientationFindsTag(double ax, double ay, double bx, double by, double cx, double cy, double zx, double zy)
+        {
+            Point a = new Point(ax, ay), b = new Point(bx, by), c = new Point(cx, cy), z = new Point(zx, zy);
+            var p = F.ThreePointOrientation(a, b, c, (a - z).Length, (b - z).Length, (c - z).Length);
+            Assert.Equal(zx, p.X, 6);
+            Assert.Equal(zy, p.Y, 6);
+        }
+
         [Fact]
         public void SeparateSpheresGiveNearestPointOfSmallerSphere()
         {

@@ -263,7 +263,7 @@ namespace dradevel.TrigonometricLibrary
             if (dengyu(p1, p3))
             {
                 point = p1;//交点为p1
-                return Equal(rst, 0) ? -5 : -3;
+                return Equal(rst, 0) ? -4 : -3;
 
             }
             if (dengyu(p2, p4))
@@ -275,7 +275,7 @@ namespace dradevel.TrigonometricLibrary
             if (dengyu(p1, p4))
             {
                 point = p1;
-                return 3;//交点为p1
+                return -3;//交点为p1
             }
             if (dengyu(p2, p3))
             {
@@ -1229,12 +1229,15 @@ namespace dradevel.TrigonometricLibrary
                 A1 = B;
                 B1move = C;
                 C1 = A;
+                // The distances are rotated with their points.
+                double len = lenAZ; lenAZ = lenBZ; lenBZ = lenCZ; lenCZ = len;
             }
             else
             {
                 A1 = C;
                 B1move = A;
                 C1 = B;
+                double len = lenCZ; lenCZ = lenBZ; lenBZ = lenAZ; lenAZ = len;
             }
 
             // Moves A1 to the origin. Every point is shifted by A1move, which is added back at the
@@ -1262,16 +1265,17 @@ namespace dradevel.TrigonometricLibrary
             if (B1move.Y >= 0)
                 CZ_degree = (AZ_degree + BZ_degree) / (1 - AZ_degree * BZ_degree);
             else
-                CZ_degree = (BZ_degree - AZ_degree) / (1 + BZ_degree * AZ_degree);
+                CZ_degree = (AZ_degree - BZ_degree) / (1 + BZ_degree * AZ_degree);
 
             //计算这个斜率的直线和圆的交点
             Z1.X = lenAZ / Math.Sqrt(CZ_degree * CZ_degree + 1);
             Z1.Y = CZ_degree * Z1.X;
 
-            move.X = (A1.X + B1move.X) / 2;
-            move.Y = (A1.Y + B1move.Y) / 2;
+            move.X = B1move.X * (Z1.X * B1move.X + Z1.Y * B1move.Y) / (ABLen * ABLen);
+            move.Y = B1move.Y * (Z1.X * B1move.X + Z1.Y * B1move.Y) / (ABLen * ABLen);
 
-            // point reflects Z1 through the midpoint of A1 and B1, giving the second candidate.
+            // move is the foot of Z1 on the line A1B1; point mirrors Z1 across that line, giving
+            // the second candidate.
             point.X = move.X * 2 - Z1.X;
             point.Y = move.Y * 2 - Z1.Y;
 
