@@ -74,6 +74,19 @@ namespace LampConfTool.Tests
             Assert.Equal(1, z.Y, 6);
         }
 
+        [Theory]
+        [InlineData(4, 0, 0, 0, 4, 4, 1, 2)]     // B has the smallest X
+        [InlineData(4, 0, 4, 4, 0, 0, 1, 2)]     // C has the smallest X
+        [InlineData(0, 0, 4, 4, 4, 0, 3, 0.5)]   // tag below the line AB
+        [InlineData(0, 0, 4, -2, 4, 4, 2, 1)]    // B below A
+        public void ThreePointOrientationFindsTag(double ax, double ay, double bx, double by, double cx, double cy, double zx, double zy)
+        {
+            Point a = new Point(ax, ay), b = new Point(bx, by), c = new Point(cx, cy), z = new Point(zx, zy);
+            var p = F.ThreePointOrientation(a, b, c, (a - z).Length, (b - z).Length, (c - z).Length);
+            Assert.Equal(zx, p.X, 6);
+            Assert.Equal(zy, p.Y, 6);
+        }
+
         [Fact]
         public void SeparateSpheresGiveNearestPointOfSmallerSphere()
         {
@@ -93,6 +106,27 @@ namespace LampConfTool.Tests
         }
 
         [Fact]
+        public void TwoStateKalmanStep()
+        {
+            // P = I: A·P·Aᵀ + Q = [[2+q, 1], [1, 1+q]]; gain = P'H / (H P' H + r) is about (1, 0.5),
+            // and (I - K·H)·P' leaves P[0,1] about 0 and P[1,1] about 1 + q - 0.5.
+            var s = new Filtration.kalman2_state();
+            Filtration.kalman2_init(ref s, new double[] { 0, 0 }, new double[,] { { 1, 0 }, { 0, 1 } });
+            Filtration.kalman2_filter(ref s, 1);
+            Assert.Equal(1, s.gain[0], 4);
+            Assert.Equal(0.5, s.gain[1], 4);
+            Assert.Equal(0, s.p[0, 1], 4);
+            Assert.Equal(0.5, s.p[1, 1], 4);
+        }
+
+        [Fact]
+        public void TrimmedMeanOfEqualSamplesIsThatSample()
+        {
+            var queue = new double[] { 0, 2, 2, 2 };
+            Assert.Equal(2, Filtration.Filter(ref queue, 2, 4));
+        }
+
+        [Fact]
         public void SpeedPerTag()
         {
             var table = new SpeedHashTableClass();
@@ -102,13 +136,14 @@ namespace LampConfTool.Tests
             Assert.Equal(0, table.AvgSpeed("tag"));
             Assert.Equal(100002u, table.LastUpdateTime("tag"));
             Assert.Equal(0u, table.LastUpdateTime("other"));
+            Assert.Equal(0, table.AvgSpeed("other"));
+            Assert.Equal(0, table.InstantaneousSpeed("other"));
         }
 
         [Fact]
-        public void UnixTimeFromBeijingEpochInLocalZone()
+        public void UnixTimeIsUtcEpochInLocalZone()
         {
-            var offset = TimeZone.CurrentTimeZone.GetUtcOffset(new DateTime(1970, 1, 1));
-            var expected = new DateTime(1970, 1, 2, 9, 0, 0) + offset;
+            var expected = DateTimeOffset.FromUnixTimeSeconds(90000).LocalDateTime;
             Assert.Equal(expected, TimeClass.UnixTimeToDateTime(90000));
             Assert.Equal(expected.ToString("yyyy-MM-dd HH:mm:ss"), TimeClass.UnixTimeToDateTimeString(90000));
         }
