@@ -52,9 +52,10 @@ namespace LampConfTool.Tests
                 {
                     NetworkStream stream = client.GetStream();
                     stream.Read(new byte[8], 0, 8);
-                    stream.Write(Bytes(first), 0, Bytes(first).Length);
+                    byte[] head = Bytes(first), tail = Bytes(rest);
+                    stream.Write(head, 0, head.Length);
                     Thread.Sleep(200);
-                    stream.Write(Bytes(rest), 0, Bytes(rest).Length);
+                    stream.Write(tail, 0, tail.Length);
                 }
                 listener.Stop();
             });
