@@ -6,7 +6,7 @@ set -e
 cd "$(dirname "$0")/.."
 root=$PWD
 run=$(mktemp -d)
-cp -r 001_LampConfTool/bin/Debug/net48/. "$run"
+cp -r LampConfTool/bin/Debug/net48/. "$run"
 cp tests/App.config "$run/LampConfTool.exe.config"
 stubs/start-daemons.sh
 # Stand-ins (each prints the commands it gets):

@@ -1,5 +1,5 @@
 // Stand-in for WPF's System.Windows.Media.Media3D.Point3D (PresentationCore is absent from Mono):
-// only the members the 005 library uses.
+// only the members the trigonometric library uses.
 namespace System.Windows.Media.Media3D
 {
     public struct Point3D
