@@ -57,7 +57,7 @@ namespace LampConfTool.Protocol.Prisavex
         /// </summary>
         public void ReceiveData()
         {
-            Task task = Task.Run(() =>
+            Task.Run(() =>
             {
                 while (_cancellationTokenSource != null && !_cancellationTokenSource.Token.IsCancellationRequested)
                 {
