@@ -94,8 +94,8 @@ namespace LampConfTool.Service
                 // Search command 2001 for broadcast terminals. It carries only the client type and
                 // an empty target MAC, so any terminal that hears it may answer.
                 dataObj.Add("client_type", Constant.DEVICE_TYPE_BROADCAST);
-                CmdBcJobject cmdBadcastObj = new CmdBcJobject(2001, Constant.DEVICE_DEFAULT_SIP_ACCOUNT, "", dataObj);
-                JObject dataJObj = JObject.FromObject(cmdBadcastObj);
+                CmdBcJobject cmdBroadcastObj = new CmdBcJobject(2001, Constant.DEVICE_DEFAULT_SIP_ACCOUNT, "", dataObj);
+                JObject dataJObj = JObject.FromObject(cmdBroadcastObj);
                 string cmdStr = JsonConvert.SerializeObject(dataJObj);
                 byte[] newData = Encoding.UTF8.GetBytes(cmdStr);
                 // The local port is read from ListenLampLocalPort for lamps and broadcast
@@ -139,8 +139,8 @@ namespace LampConfTool.Service
                 dataObj.Add("client_gateway", clientGateway);
                 // clientMac goes into the command header, so the device can match the command to
                 // itself.
-                CmdBcJobject cmdBadcastObj = new CmdBcJobject(2002, Constant.DEVICE_DEFAULT_SIP_ACCOUNT, clientMac, dataObj);
-                JObject dataJObj = JObject.FromObject(cmdBadcastObj);
+                CmdBcJobject cmdBroadcastObj = new CmdBcJobject(2002, Constant.DEVICE_DEFAULT_SIP_ACCOUNT, clientMac, dataObj);
+                JObject dataJObj = JObject.FromObject(cmdBroadcastObj);
                 string cmdStr = JsonConvert.SerializeObject(dataJObj);
                 byte[] newData = Encoding.UTF8.GetBytes(cmdStr);
                 int localPort = Convert.ToInt32(ConfigurationManager.AppSettings["ListenLampLocalPort"]);
@@ -204,7 +204,7 @@ namespace LampConfTool.Service
         /// </summary>
         /// <returns></returns>
         public string CmdBroadcastServerConfig(string localIp, string clientMac, string clientOldIp,
-            string sipAccount, string sipPassword, string apiServerIp, int aipServerPort)
+            string sipAccount, string sipPassword, string apiServerIp, int apiServerPort)
         {
             // Sends SIP server command 2107. sipAccount fills both the header sender and the data
             // field.
@@ -216,9 +216,9 @@ namespace LampConfTool.Service
                 dataObj.Add("sip_account", sipAccount);
                 dataObj.Add("sip_password", sipPassword);
                 // The "sip_server" and "sip_server_port" values come from the apiServerIp and
-                // aipServerPort parameters.
+                // apiServerPort parameters.
                 dataObj.Add("sip_server", apiServerIp);
-                dataObj.Add("sip_server_port", aipServerPort);
+                dataObj.Add("sip_server_port", apiServerPort);
                 CmdBcJobject cmdBcobject = new CmdBcJobject(2107, sipAccount, clientMac, dataObj);
                 JObject dataJObj = JObject.FromObject(cmdBcobject);
                 string cmdStr = JsonConvert.SerializeObject(dataJObj);

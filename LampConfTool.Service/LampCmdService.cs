@@ -28,8 +28,8 @@ namespace LampConfTool.Service
             {
                 JObject dataObj = new JObject();
                 dataObj.Add("client_type", Constant.DEVICE_TYPE_LAMP);
-                CmdBcJobject cmdBadcastObj = new CmdBcJobject(2001, Constant.DEVICE_DEFAULT_SIP_ACCOUNT, "", dataObj);
-                JObject dataJObj = JObject.FromObject(cmdBadcastObj);
+                CmdBcJobject cmdBroadcastObj = new CmdBcJobject(2001, Constant.DEVICE_DEFAULT_SIP_ACCOUNT, "", dataObj);
+                JObject dataJObj = JObject.FromObject(cmdBroadcastObj);
                 string cmdStr = JsonConvert.SerializeObject(dataJObj);
                 byte[] newData = Encoding.UTF8.GetBytes(cmdStr);
                 string targetIp = ConfigurationManager.AppSettings["SendBroadcastAddress"].ToString();
@@ -147,10 +147,10 @@ namespace LampConfTool.Service
         /// <param name="clientOldIp"></param>
         /// <param name="sipAccount"></param>
         /// <param name="apiServerIp"></param>
-        /// <param name="aipServerPort"></param>
+        /// <param name="apiServerPort"></param>
         /// <returns></returns>
         public string CmdLampServerConfig(string localIp, string clientMac, string clientOldIp,
-            string sipAccount, string apiServerIp, int aipServerPort)
+            string sipAccount, string apiServerIp, int apiServerPort)
         {
             // Lamp server command 2003 is sent by unicast to clientOldIp. sipAccount fills both
             // the header and the data.
@@ -164,7 +164,7 @@ namespace LampConfTool.Service
                 dataObj.Add("client_type", Constant.DEVICE_TYPE_BROADCAST);
                 dataObj.Add("sip_account", sipAccount);
                 dataObj.Add("api_server_ip", apiServerIp);
-                dataObj.Add("api_server_port", aipServerPort);
+                dataObj.Add("api_server_port", apiServerPort);
                 CmdBcJobject cmdBcobject = new CmdBcJobject(2003, sipAccount, clientMac, dataObj);
                 JObject dataJObj = JObject.FromObject(cmdBcobject);
                 string cmdStr = JsonConvert.SerializeObject(dataJObj);

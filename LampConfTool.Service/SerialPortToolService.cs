@@ -25,12 +25,12 @@ namespace LampConfTool.Service
             JArray jsonItems = (JArray)jsonObj.GetValue(propName);
             foreach (JObject item in jsonItems)
             {
-                ComboBoxItem sendTypeComboBoxItemMinutes = new ComboBoxItem();
+                ComboBoxItem comboBoxItem = new ComboBoxItem();
                 // An entry without "key" or "value" throws a NullReferenceException here. Values
                 // of any JSON type are turned into text.
-                sendTypeComboBoxItemMinutes.Key = item["key"].ToString();
-                sendTypeComboBoxItemMinutes.Value = item["value"].ToString();
-                items.Add(sendTypeComboBoxItemMinutes);
+                comboBoxItem.Key = item["key"].ToString();
+                comboBoxItem.Value = item["value"].ToString();
+                items.Add(comboBoxItem);
             }
             return items;
         }

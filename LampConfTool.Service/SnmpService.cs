@@ -30,10 +30,10 @@ namespace LampConfTool.Service
             {
                 foreach (JObject configObj in jsonArray)
                 {
-                    MibConfigFile brightness = new MibConfigFile();
-                    brightness.Name = JsonUtil.GetString(configObj, "name");
-                    brightness.MibConfigFileName = JsonUtil.GetString(configObj, "mib_config_file_name");
-                    mibConfigFiles.Add(brightness);
+                    MibConfigFile mibConfigFile = new MibConfigFile();
+                    mibConfigFile.Name = JsonUtil.GetString(configObj, "name");
+                    mibConfigFile.MibConfigFileName = JsonUtil.GetString(configObj, "mib_config_file_name");
+                    mibConfigFiles.Add(mibConfigFile);
                 }
             }
             return mibConfigFiles;

@@ -2,7 +2,7 @@ using LampConfTool.Util;
 using System;
 using System.Net;
 using System.Net.Sockets;
-using dradevel.TrigonometricLibrary;
+using LampConfTool.Protocol.Valdabex;
 
 namespace LampConfTool.Service
 {
@@ -12,8 +12,8 @@ namespace LampConfTool.Service
     public class ValdabexPowerService
     {
         /// <summary>
-        /// One TCP connection is used per command. The reply buffer is 39 bytes for method 1 and 8
-        /// bytes for every other method.
+        /// One TCP connection is used per command. The reply buffer is 39 bytes for the data query
+        /// and 8 bytes for every other method.
         /// </summary>
         public byte[] SendPowerCmd(string localIp, int localPort, string targetIp, int targetPort, int method, byte[] bytes)
         {
@@ -22,9 +22,8 @@ namespace LampConfTool.Service
             {
                 socket.Connect(new IPEndPoint(IPAddress.Parse(targetIp), targetPort));
                 socket.Send(bytes);
-                string bytesStr = bytesTransformationFunction.BytesToHexString(bytes);
                 byte[] receiveBytes = new byte[8];
-                if (method == 1)
+                if (method == (int)Method.MethodCollectDataFromPower)
                 {
                     receiveBytes = new byte[39];
                 }

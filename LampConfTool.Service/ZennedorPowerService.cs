@@ -3,7 +3,7 @@ using LampConfTool.Util;
 using System;
 using System.Net;
 using System.Net.Sockets;
-using dradevel.TrigonometricLibrary;
+using LampConfTool.Protocol.Zennedor;
 
 namespace LampConfTool.Service
 {
@@ -14,8 +14,8 @@ namespace LampConfTool.Service
     {
         /// <summary>
         /// Opens a new TCP connection for each command and closes it once the reply is read. The
-        /// reply buffer size depends on method: 17 bytes for method 2, 8 bytes for methods 4 and 5,
-        /// and 7 bytes otherwise.
+        /// reply buffer size depends on method: 17 bytes for the outputs, 8 bytes for discharge and
+        /// end discharge, and 7 bytes otherwise.
         /// </summary>
         public byte[] SendPowerCmd(string localIp, int localPort, string targetIp, int targetPort, int method, byte[] bytes)
         {
@@ -24,13 +24,12 @@ namespace LampConfTool.Service
             {
                 socket.Connect(new IPEndPoint(IPAddress.Parse(targetIp), targetPort));
                 socket.Send(bytes);
-                string bytesStr = bytesTransformationFunction.BytesToHexString(bytes);
                 byte[] receiveBytes = new byte[7];
-                if (method == 2)
+                if (method == (int)Method.PowerOutMissionAll)
                 {
                     receiveBytes = new byte[17];
                 }
-                else if (method == 4 || method == 5)
+                else if (method == (int)Method.PowerOutMissionDischarge || method == (int)Method.PowerOutShutdownCtrl)
                 {
                     receiveBytes = new byte[8];
                 }
