@@ -141,7 +141,7 @@ namespace LampConfTool.Tests
             fx.Set("broadcast_server_ip", "127.0.0.3");
             fx.Set("mqtt_server_ip", "127.0.0.4");
             fx.Set("mqtt_server_port", "1883");
-            fx.Click("uiButton1");
+            fx.Click("BroadcastServerSaveButton");
             fx.Set("LinkageSceneTextBox", "7");
             fx.Click("SendLinkageSceneButton");
             Assert.Contains("\"client_gateway\": \"127.0.0.9\"", fx.Devices.WaitFor("broadcast 2002"));
@@ -227,7 +227,7 @@ namespace LampConfTool.Tests
             List<string> log = new List<string>();
             var broadcast = new FBroadcastConfigPage(m => log.Add(m));
             var lamp = new FLampConfigPage(m => log.Add(m));
-            string[] saves = { "NetConfigSaveButton", "ServerConfigSaveButton", "SendLinkageSceneButton", "uiButton1", "LampNetConfigSaveButton", "LampServerConfigSaveButton" };
+            string[] saves = { "NetConfigSaveButton", "ServerConfigSaveButton", "SendLinkageSceneButton", "BroadcastServerSaveButton", "LampNetConfigSaveButton", "LampServerConfigSaveButton" };
             foreach (string handler in saves)
             {
                 UdpPagesFixture.Call(handler.StartsWith("Lamp") ? (Form)lamp : broadcast, handler + "_Click");
@@ -247,7 +247,7 @@ namespace LampConfTool.Tests
             foreach (string box in new[] { "broadcast_server_port", "ApiServerPortTextBox", "mqtt_server_port" })
             {
                 port(broadcast, box, "x");
-                UdpPagesFixture.Call(broadcast, "uiButton1_Click");
+                UdpPagesFixture.Call(broadcast, "BroadcastServerSaveButton_Click");
                 port(broadcast, box, "1");
             }
             Assert.Equal(Enumerable.Repeat("端口格式错误，无法保存", 5), log);

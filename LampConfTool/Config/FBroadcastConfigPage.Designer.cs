@@ -32,7 +32,7 @@ namespace LampConfTool.Config
             this.ClientIpLabel = new Sunny.UI.UILabel();
             this.SearchButton = new Sunny.UI.UIButton();
             this.ServerConfigGroupBox = new Sunny.UI.UIGroupBox();
-            this.uiLabel1 = new Sunny.UI.UILabel();
+            this.SipPasswordLabel = new Sunny.UI.UILabel();
             this.SipPasswordTextBox = new Sunny.UI.UITextBox();
             this.ApiServerPortTextBox = new Sunny.UI.UITextBox();
             this.SipAccountTextBox = new Sunny.UI.UITextBox();
@@ -42,16 +42,16 @@ namespace LampConfTool.Config
             this.ApiServerPortLabel = new Sunny.UI.UILabel();
             this.ApiServerIpLabel = new Sunny.UI.UILabel();
             this.BroadcastDataGridView = new Sunny.UI.UIDataGridView();
-            this.uiGroupBox1 = new Sunny.UI.UIGroupBox();
+            this.BroadcastServerGroupBox = new Sunny.UI.UIGroupBox();
             this.broadcast_server_port = new Sunny.UI.UITextBox();
             this.broadcast_server_ip = new Sunny.UI.UIIPTextBox();
-            this.uiButton1 = new Sunny.UI.UIButton();
-            this.uiLabel4 = new Sunny.UI.UILabel();
-            this.uiLabel5 = new Sunny.UI.UILabel();
+            this.BroadcastServerSaveButton = new Sunny.UI.UIButton();
+            this.BroadcastServerPortLabel = new Sunny.UI.UILabel();
+            this.BroadcastServerIpLabel = new Sunny.UI.UILabel();
             this.mqtt_server_port = new Sunny.UI.UITextBox();
             this.mqtt_server_ip = new Sunny.UI.UIIPTextBox();
-            this.uiLabel2 = new Sunny.UI.UILabel();
-            this.uiLabel3 = new Sunny.UI.UILabel();
+            this.MqttServerPortLabel = new Sunny.UI.UILabel();
+            this.MqttServerIpLabel = new Sunny.UI.UILabel();
             this.LinkageSceneGroupBox = new Sunny.UI.UIGroupBox();
             this.LinkageSceneLabel = new Sunny.UI.UILabel();
             this.LinkageSceneTextBox = new Sunny.UI.UITextBox();
@@ -64,7 +64,7 @@ namespace LampConfTool.Config
             this.LinkageSceneGroupBox.SuspendLayout();
             this.ServerConfigGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.BroadcastDataGridView)).BeginInit();
-            this.uiGroupBox1.SuspendLayout();
+            this.BroadcastServerGroupBox.SuspendLayout();
             this.SuspendLayout();
             // 
             // NetConfigGroupBox
@@ -228,7 +228,7 @@ namespace LampConfTool.Config
             // 
             // ServerConfigGroupBox
             // 
-            this.ServerConfigGroupBox.Controls.Add(this.uiLabel1);
+            this.ServerConfigGroupBox.Controls.Add(this.SipPasswordLabel);
             this.ServerConfigGroupBox.Controls.Add(this.SipPasswordTextBox);
             this.ServerConfigGroupBox.Controls.Add(this.ApiServerPortTextBox);
             this.ServerConfigGroupBox.Controls.Add(this.SipAccountTextBox);
@@ -250,17 +250,17 @@ namespace LampConfTool.Config
             this.ServerConfigGroupBox.ZoomScaleRect = new System.Drawing.Rectangle(0, 0, 0, 0);
             this.ServerConfigGroupBox.Click += new System.EventHandler(this.ServerConfigGroupBox_Click);
             // 
-            // uiLabel1
+            // SipPasswordLabel
             // 
-            this.uiLabel1.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.uiLabel1.Location = new System.Drawing.Point(14, 71);
-            this.uiLabel1.Name = "uiLabel1";
-            this.uiLabel1.Size = new System.Drawing.Size(129, 30);
-            this.uiLabel1.TabIndex = 11;
-            this.uiLabel1.Text = "SIP Password";
-            this.uiLabel1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.uiLabel1.ZoomScaleRect = new System.Drawing.Rectangle(0, 0, 0, 0);
-            this.uiLabel1.Click += new System.EventHandler(this.uiLabel1_Click);
+            this.SipPasswordLabel.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.SipPasswordLabel.Location = new System.Drawing.Point(14, 71);
+            this.SipPasswordLabel.Name = "SipPasswordLabel";
+            this.SipPasswordLabel.Size = new System.Drawing.Size(129, 30);
+            this.SipPasswordLabel.TabIndex = 11;
+            this.SipPasswordLabel.Text = "SIP Password";
+            this.SipPasswordLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.SipPasswordLabel.ZoomScaleRect = new System.Drawing.Rectangle(0, 0, 0, 0);
+            this.SipPasswordLabel.Click += new System.EventHandler(this.SipPasswordLabel_Click);
             // 
             // SipPasswordTextBox
             // 
@@ -430,28 +430,28 @@ namespace LampConfTool.Config
             this.BroadcastDataGridView.ZoomScaleRect = new System.Drawing.Rectangle(0, 0, 0, 0);
             this.BroadcastDataGridView.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.BroadcastDataGridView_CellClick);
             // 
-            // uiGroupBox1
+            // BroadcastServerGroupBox
             // 
-            this.uiGroupBox1.Controls.Add(this.mqtt_server_port);
-            this.uiGroupBox1.Controls.Add(this.mqtt_server_ip);
-            this.uiGroupBox1.Controls.Add(this.uiLabel2);
-            this.uiGroupBox1.Controls.Add(this.uiLabel3);
-            this.uiGroupBox1.Controls.Add(this.broadcast_server_port);
-            this.uiGroupBox1.Controls.Add(this.broadcast_server_ip);
-            this.uiGroupBox1.Controls.Add(this.uiButton1);
-            this.uiGroupBox1.Controls.Add(this.uiLabel4);
-            this.uiGroupBox1.Controls.Add(this.uiLabel5);
-            this.uiGroupBox1.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.uiGroupBox1.Location = new System.Drawing.Point(781, 259);
-            this.uiGroupBox1.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
-            this.uiGroupBox1.MinimumSize = new System.Drawing.Size(1, 1);
-            this.uiGroupBox1.Name = "uiGroupBox1";
-            this.uiGroupBox1.Padding = new System.Windows.Forms.Padding(0, 32, 0, 0);
-            this.uiGroupBox1.Size = new System.Drawing.Size(401, 246);
-            this.uiGroupBox1.TabIndex = 4;
-            this.uiGroupBox1.Text = "Broadcast Server";
-            this.uiGroupBox1.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
-            this.uiGroupBox1.ZoomScaleRect = new System.Drawing.Rectangle(0, 0, 0, 0);
+            this.BroadcastServerGroupBox.Controls.Add(this.mqtt_server_port);
+            this.BroadcastServerGroupBox.Controls.Add(this.mqtt_server_ip);
+            this.BroadcastServerGroupBox.Controls.Add(this.MqttServerPortLabel);
+            this.BroadcastServerGroupBox.Controls.Add(this.MqttServerIpLabel);
+            this.BroadcastServerGroupBox.Controls.Add(this.broadcast_server_port);
+            this.BroadcastServerGroupBox.Controls.Add(this.broadcast_server_ip);
+            this.BroadcastServerGroupBox.Controls.Add(this.BroadcastServerSaveButton);
+            this.BroadcastServerGroupBox.Controls.Add(this.BroadcastServerPortLabel);
+            this.BroadcastServerGroupBox.Controls.Add(this.BroadcastServerIpLabel);
+            this.BroadcastServerGroupBox.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.BroadcastServerGroupBox.Location = new System.Drawing.Point(781, 259);
+            this.BroadcastServerGroupBox.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.BroadcastServerGroupBox.MinimumSize = new System.Drawing.Size(1, 1);
+            this.BroadcastServerGroupBox.Name = "BroadcastServerGroupBox";
+            this.BroadcastServerGroupBox.Padding = new System.Windows.Forms.Padding(0, 32, 0, 0);
+            this.BroadcastServerGroupBox.Size = new System.Drawing.Size(401, 246);
+            this.BroadcastServerGroupBox.TabIndex = 4;
+            this.BroadcastServerGroupBox.Text = "Broadcast Server";
+            this.BroadcastServerGroupBox.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.BroadcastServerGroupBox.ZoomScaleRect = new System.Drawing.Rectangle(0, 0, 0, 0);
             // 
             // broadcast_server_port
             // 
@@ -485,41 +485,41 @@ namespace LampConfTool.Config
             this.broadcast_server_ip.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
             this.broadcast_server_ip.ZoomScaleRect = new System.Drawing.Rectangle(0, 0, 0, 0);
             // 
-            // uiButton1
+            // BroadcastServerSaveButton
             // 
-            this.uiButton1.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.uiButton1.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.uiButton1.Location = new System.Drawing.Point(140, 190);
-            this.uiButton1.MinimumSize = new System.Drawing.Size(1, 1);
-            this.uiButton1.Name = "uiButton1";
-            this.uiButton1.Size = new System.Drawing.Size(245, 35);
-            this.uiButton1.TabIndex = 1;
-            this.uiButton1.Text = "Save";
-            this.uiButton1.TipsFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.uiButton1.ZoomScaleRect = new System.Drawing.Rectangle(0, 0, 0, 0);
-            this.uiButton1.Click += new System.EventHandler(this.uiButton1_Click);
+            this.BroadcastServerSaveButton.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.BroadcastServerSaveButton.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.BroadcastServerSaveButton.Location = new System.Drawing.Point(140, 190);
+            this.BroadcastServerSaveButton.MinimumSize = new System.Drawing.Size(1, 1);
+            this.BroadcastServerSaveButton.Name = "BroadcastServerSaveButton";
+            this.BroadcastServerSaveButton.Size = new System.Drawing.Size(245, 35);
+            this.BroadcastServerSaveButton.TabIndex = 1;
+            this.BroadcastServerSaveButton.Text = "Save";
+            this.BroadcastServerSaveButton.TipsFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.BroadcastServerSaveButton.ZoomScaleRect = new System.Drawing.Rectangle(0, 0, 0, 0);
+            this.BroadcastServerSaveButton.Click += new System.EventHandler(this.BroadcastServerSaveButton_Click);
             // 
-            // uiLabel4
+            // BroadcastServerPortLabel
             // 
-            this.uiLabel4.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.uiLabel4.Location = new System.Drawing.Point(10, 73);
-            this.uiLabel4.Name = "uiLabel4";
-            this.uiLabel4.Size = new System.Drawing.Size(129, 30);
-            this.uiLabel4.TabIndex = 4;
-            this.uiLabel4.Text = "TCP Server Port";
-            this.uiLabel4.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.uiLabel4.ZoomScaleRect = new System.Drawing.Rectangle(0, 0, 0, 0);
+            this.BroadcastServerPortLabel.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.BroadcastServerPortLabel.Location = new System.Drawing.Point(10, 73);
+            this.BroadcastServerPortLabel.Name = "BroadcastServerPortLabel";
+            this.BroadcastServerPortLabel.Size = new System.Drawing.Size(129, 30);
+            this.BroadcastServerPortLabel.TabIndex = 4;
+            this.BroadcastServerPortLabel.Text = "TCP Server Port";
+            this.BroadcastServerPortLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.BroadcastServerPortLabel.ZoomScaleRect = new System.Drawing.Rectangle(0, 0, 0, 0);
             // 
-            // uiLabel5
+            // BroadcastServerIpLabel
             // 
-            this.uiLabel5.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.uiLabel5.Location = new System.Drawing.Point(9, 34);
-            this.uiLabel5.Name = "uiLabel5";
-            this.uiLabel5.Size = new System.Drawing.Size(129, 30);
-            this.uiLabel5.TabIndex = 3;
-            this.uiLabel5.Text = "TCP Server IP";
-            this.uiLabel5.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.uiLabel5.ZoomScaleRect = new System.Drawing.Rectangle(0, 0, 0, 0);
+            this.BroadcastServerIpLabel.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.BroadcastServerIpLabel.Location = new System.Drawing.Point(9, 34);
+            this.BroadcastServerIpLabel.Name = "BroadcastServerIpLabel";
+            this.BroadcastServerIpLabel.Size = new System.Drawing.Size(129, 30);
+            this.BroadcastServerIpLabel.TabIndex = 3;
+            this.BroadcastServerIpLabel.Text = "TCP Server IP";
+            this.BroadcastServerIpLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.BroadcastServerIpLabel.ZoomScaleRect = new System.Drawing.Rectangle(0, 0, 0, 0);
             // 
             // mqtt_server_port
             // 
@@ -550,27 +550,27 @@ namespace LampConfTool.Config
             this.mqtt_server_ip.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
             this.mqtt_server_ip.ZoomScaleRect = new System.Drawing.Rectangle(0, 0, 0, 0);
             // 
-            // uiLabel2
+            // MqttServerPortLabel
             // 
-            this.uiLabel2.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.uiLabel2.Location = new System.Drawing.Point(8, 153);
-            this.uiLabel2.Name = "uiLabel2";
-            this.uiLabel2.Size = new System.Drawing.Size(129, 30);
-            this.uiLabel2.TabIndex = 10;
-            this.uiLabel2.Text = "MQTT Server Port";
-            this.uiLabel2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.uiLabel2.ZoomScaleRect = new System.Drawing.Rectangle(0, 0, 0, 0);
+            this.MqttServerPortLabel.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.MqttServerPortLabel.Location = new System.Drawing.Point(8, 153);
+            this.MqttServerPortLabel.Name = "MqttServerPortLabel";
+            this.MqttServerPortLabel.Size = new System.Drawing.Size(129, 30);
+            this.MqttServerPortLabel.TabIndex = 10;
+            this.MqttServerPortLabel.Text = "MQTT Server Port";
+            this.MqttServerPortLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.MqttServerPortLabel.ZoomScaleRect = new System.Drawing.Rectangle(0, 0, 0, 0);
             // 
-            // uiLabel3
+            // MqttServerIpLabel
             // 
-            this.uiLabel3.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.uiLabel3.Location = new System.Drawing.Point(10, 112);
-            this.uiLabel3.Name = "uiLabel3";
-            this.uiLabel3.Size = new System.Drawing.Size(129, 30);
-            this.uiLabel3.TabIndex = 9;
-            this.uiLabel3.Text = "MQTT Server IP";
-            this.uiLabel3.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.uiLabel3.ZoomScaleRect = new System.Drawing.Rectangle(0, 0, 0, 0);
+            this.MqttServerIpLabel.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.MqttServerIpLabel.Location = new System.Drawing.Point(10, 112);
+            this.MqttServerIpLabel.Name = "MqttServerIpLabel";
+            this.MqttServerIpLabel.Size = new System.Drawing.Size(129, 30);
+            this.MqttServerIpLabel.TabIndex = 9;
+            this.MqttServerIpLabel.Text = "MQTT Server IP";
+            this.MqttServerIpLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.MqttServerIpLabel.ZoomScaleRect = new System.Drawing.Rectangle(0, 0, 0, 0);
             // 
             // LinkageSceneGroupBox
             // 
@@ -694,7 +694,7 @@ namespace LampConfTool.Config
             this.Controls.Add(this.OpenControlSetIpButton);
             this.Controls.Add(this.OpenControlSetSipAccountButton);
             this.Controls.Add(this.OpenControlSetServerIpButton);
-            this.Controls.Add(this.uiGroupBox1);
+            this.Controls.Add(this.BroadcastServerGroupBox);
             this.Controls.Add(this.ServerConfigGroupBox);
             this.Controls.Add(this.SearchButton);
             this.Controls.Add(this.BroadcastDataGridView);
@@ -704,7 +704,7 @@ namespace LampConfTool.Config
             this.NetConfigGroupBox.ResumeLayout(false);
             this.ServerConfigGroupBox.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.BroadcastDataGridView)).EndInit();
-            this.uiGroupBox1.ResumeLayout(false);
+            this.BroadcastServerGroupBox.ResumeLayout(false);
             this.LinkageSceneGroupBox.ResumeLayout(false);
             this.ResumeLayout(false);
 
@@ -730,18 +730,18 @@ namespace LampConfTool.Config
         private Sunny.UI.UITextBox SipAccountTextBox;
         private Sunny.UI.UITextBox ApiServerPortTextBox;
         private Sunny.UI.UIDataGridView BroadcastDataGridView;
-        private Sunny.UI.UILabel uiLabel1;
+        private Sunny.UI.UILabel SipPasswordLabel;
         private Sunny.UI.UITextBox SipPasswordTextBox;
-        private Sunny.UI.UIGroupBox uiGroupBox1;
+        private Sunny.UI.UIGroupBox BroadcastServerGroupBox;
         private Sunny.UI.UITextBox broadcast_server_port;
         private Sunny.UI.UIIPTextBox broadcast_server_ip;
-        private Sunny.UI.UIButton uiButton1;
-        private Sunny.UI.UILabel uiLabel4;
-        private Sunny.UI.UILabel uiLabel5;
+        private Sunny.UI.UIButton BroadcastServerSaveButton;
+        private Sunny.UI.UILabel BroadcastServerPortLabel;
+        private Sunny.UI.UILabel BroadcastServerIpLabel;
         private Sunny.UI.UITextBox mqtt_server_port;
         private Sunny.UI.UIIPTextBox mqtt_server_ip;
-        private Sunny.UI.UILabel uiLabel2;
-        private Sunny.UI.UILabel uiLabel3;
+        private Sunny.UI.UILabel MqttServerPortLabel;
+        private Sunny.UI.UILabel MqttServerIpLabel;
         private Sunny.UI.UIGroupBox LinkageSceneGroupBox;
         private Sunny.UI.UILabel LinkageSceneLabel;
         private Sunny.UI.UITextBox LinkageSceneTextBox;

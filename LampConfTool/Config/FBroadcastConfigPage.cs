@@ -695,7 +695,7 @@ namespace LampConfTool.Config
 
         }
 
-        private void uiLabel1_Click(object sender, EventArgs e)
+        private void SipPasswordLabel_Click(object sender, EventArgs e)
         {
 
         }
@@ -720,7 +720,7 @@ namespace LampConfTool.Config
 
         }
 
-        private void uiButton1_Click(object sender, EventArgs e)
+        private void BroadcastServerSaveButton_Click(object sender, EventArgs e)
         {
             //CheckMac
             if (string.IsNullOrEmpty(checkedClientMac))
