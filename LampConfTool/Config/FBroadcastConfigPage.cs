@@ -39,7 +39,7 @@ namespace LampConfTool.Config
         /// <summary>
         /// 请求：选中设备的SIP账号
         /// </summary>
-        public string checkedClientsip;
+        public string checkedClientSip;
 
         /// <summary>
         /// 请求：选中设备的密码
@@ -89,22 +89,22 @@ namespace LampConfTool.Config
         {
             // The blank first entry is what index 0 selects when no device is chosen, so the
             // protocol box starts empty.
-            var data1 = new ComboBoxItem();
-            data1.Key = "";
-            data1.Value = "";
-            clientProtocolComboBoxItems.Add(data1);
+            var blankItem = new ComboBoxItem();
+            blankItem.Key = "";
+            blankItem.Value = "";
+            clientProtocolComboBoxItems.Add(blankItem);
 
             // Keys must equal the Protocol strings devices report, because selecting a row sets
             // SelectedValue to that string; an unknown value leaves the selection unchanged.
-            var data2 = new ComboBoxItem();
-            data2.Key = "static";
-            data2.Value = "STATIC";
-            clientProtocolComboBoxItems.Add(data2);
+            var staticItem = new ComboBoxItem();
+            staticItem.Key = "static";
+            staticItem.Value = "STATIC";
+            clientProtocolComboBoxItems.Add(staticItem);
 
-            var data3 = new ComboBoxItem();
-            data3.Key = "dhcp";
-            data3.Value = "DHCP";
-            clientProtocolComboBoxItems.Add(data3);
+            var dhcpItem = new ComboBoxItem();
+            dhcpItem.Key = "dhcp";
+            dhcpItem.Value = "DHCP";
+            clientProtocolComboBoxItems.Add(dhcpItem);
 
             // Binding a DataSource replaces the items added in the designer, so only these three
             // entries are ever offered.
@@ -184,7 +184,7 @@ namespace LampConfTool.Config
         {
             // Every cell must be non-null, or ToString throws; rows come only from
             // AddBroadcastDataGridViewRow, which fills all nine cells.
-            string Protocol = row.Cells["Protocol"].Value.ToString();
+            string protocol = row.Cells["Protocol"].Value.ToString();
             string ip = row.Cells["IP"].Value.ToString();
             string netmask = row.Cells["Netmask"].Value.ToString();
             string gateway = row.Cells["Gateway"].Value.ToString();
@@ -198,7 +198,7 @@ namespace LampConfTool.Config
 
             var broadcastDevice = new BroadcastDevice();
             broadcastDevice.Type = Constant.DEVICE_TYPE_BROADCAST;
-            broadcastDevice.Protocol = Protocol;
+            broadcastDevice.Protocol = protocol;
             broadcastDevice.Ip = ip;
             broadcastDevice.NetMask = netmask;
             broadcastDevice.Gateway = gateway;
@@ -497,7 +497,7 @@ namespace LampConfTool.Config
             //update client device info
             checkedClientMac = mac;
             checkedClientIp = ip;
-            checkedClientsip = sipAccount;
+            checkedClientSip = sipAccount;
 
             //Show message
             ChangeMessage("Select --> IP [" + ip + "] SIP [" + sipAccount + "]");
