@@ -43,9 +43,9 @@ namespace LampConfTool.Config
         /// </summary>
         private void ControlRebootButton_Click(object sender, EventArgs e)
         {
-            string Ip = ControlRebootClientIpTextBox.Text;
+            string ip = ControlRebootClientIpTextBox.Text;
 
-            if (string.IsNullOrEmpty(Ip))
+            if (string.IsNullOrEmpty(ip))
             {
                 ChangeMessage("缺少IP，无法重启");
                 return;
@@ -55,13 +55,13 @@ namespace LampConfTool.Config
 
             // An empty address never reaches this point, because the check above returns first
             // with its own message.
-            ChangeMessage("重启设备 [" + Ip + "]");
+            ChangeMessage("重启设备 [" + ip + "]");
 
-            SshCmdUtil.SendBroadcastSshCmd(Ip, "reboot");
+            SshCmdUtil.SendBroadcastSshCmd(ip, "reboot");
 
             // This message is always posted once the send call returns normally. The code does not
             // check whether the unit actually rebooted.
-            ChangeMessage("重启设备 [" + Ip + "] 完成");
+            ChangeMessage("重启设备 [" + ip + "] 完成");
 
             ControlRebootButton.Enabled = true;
         }

@@ -40,10 +40,10 @@ namespace LampConfTool.Config
         private void ControlSetIpButton_Click(object sender, EventArgs e)
         {
             string clientIp = ControlSetIpClientIpTextBox.Text;
-            string newclientIp = ControlSetIpNewIpTextBox.Text;
+            string newClientIp = ControlSetIpNewIpTextBox.Text;
             IPAddress newAddress;
 
-            if (string.IsNullOrEmpty(clientIp) || string.IsNullOrEmpty(newclientIp) || !IPAddress.TryParse(newclientIp, out newAddress))
+            if (string.IsNullOrEmpty(clientIp) || string.IsNullOrEmpty(newClientIp) || !IPAddress.TryParse(newClientIp, out newAddress))
             {
                 ChangeMessage("请填写设备IP和新IP");
                 return;

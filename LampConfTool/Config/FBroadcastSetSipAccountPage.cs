@@ -54,10 +54,10 @@ namespace LampConfTool.Config
             var quotedSipAccount = "'" + sipAccount.Replace("'", "'\\''") + "'";
             var sendCmd = "/mnt/UDISK/app/app_set_config  sip_username " + quotedSipAccount;
             ControlSetSipAccountButton.Enabled = false;
-            ChangeMessage("更换设备Sip账号 [" + @clientIp + "]");
-            SshCmdUtil.SendBroadcastSshCmd(@clientIp, sendCmd);
-            SshCmdUtil.SendBroadcastSshCmd(@clientIp, "reboot");
-            ChangeMessage("更换设备Sip账号 [" + @clientIp + "] 完成");
+            ChangeMessage("更换设备Sip账号 [" + clientIp + "]");
+            SshCmdUtil.SendBroadcastSshCmd(clientIp, sendCmd);
+            SshCmdUtil.SendBroadcastSshCmd(clientIp, "reboot");
+            ChangeMessage("更换设备Sip账号 [" + clientIp + "] 完成");
             ControlSetSipAccountButton.Enabled = true;
         }
     }
