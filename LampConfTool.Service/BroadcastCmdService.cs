@@ -33,7 +33,7 @@ namespace LampConfTool.Service
         /// </summary>
         /// <param name="message"></param>
         /// <returns></returns>
-        public BroadcastDevice GetReceivceBroadcastDevice(string message)
+        public BroadcastDevice GetReceiveBroadcastDevice(string message)
         {
             // Parses one reply to a search. The "data" member must be present, because GetValue
             // returns null for a missing key and the ToString call would then throw. Any parse

@@ -51,7 +51,7 @@ namespace LampConfTool.Service
         /// </summary>
         /// <param name="message"></param>
         /// <returns></returns>
-        public LampDevice GetReceivceLampDevice(string message)
+        public LampDevice GetReceiveLampDevice(string message)
         {
             // Returns null when client_type is not the lamp type, so callers must check for null.
             // Missing "data" or bad JSON throws to the caller.

@@ -131,8 +131,8 @@ namespace LampConfTool
                 PrisavexBroadcastUdpClientSingleton udpClient = PrisavexBroadcastUdpClientSingleton.GetInstance(string.IsNullOrEmpty(localIp) ? IPAddress.Any.ToString() : localIp, port);
                 udpClient.SOCKETEventArrive += (message, serverEndPoint) => BeginInvoke(new Action(() =>
                 {
-                    broadcastConfigPage.ProcessReceivce(message);
-                    lampConfigPage.ProcessReceivce(message);
+                    broadcastConfigPage.ProcessReceive(message);
+                    lampConfigPage.ProcessReceive(message);
                 }));
                 udpClient.ReceiveData();
                 udpListening = true;

@@ -194,16 +194,16 @@ namespace LampConfTool.Tests
         [Fact]
         public void SearchRepliesParseByTypeAndNeedData()
         {
-            var broadcast = new BroadcastCmdService().GetReceivceBroadcastDevice(BroadcastReply);
+            var broadcast = new BroadcastCmdService().GetReceiveBroadcastDevice(BroadcastReply);
             Assert.Equal(new object[] { "broadcast", "02:01", "dhcp", "127.0.0.2", 8080, null },
                 new object[] { broadcast.Type, broadcast.Mac, broadcast.Protocol, broadcast.Ip, broadcast.ApiServerPort, broadcast.Gateway });
             var lampService = new LampCmdService();
-            Assert.Null(lampService.GetReceivceLampDevice(BroadcastReply));
-            var lamp = lampService.GetReceivceLampDevice(BroadcastReply.Replace("broadcast", "lamp").Replace("client_protocol", "wifi_name"));
+            Assert.Null(lampService.GetReceiveLampDevice(BroadcastReply));
+            var lamp = lampService.GetReceiveLampDevice(BroadcastReply.Replace("broadcast", "lamp").Replace("client_protocol", "wifi_name"));
             Assert.Equal(new object[] { "lamp", "dhcp", 8080 }, new object[] { lamp.Type, lamp.WifiName, lamp.ApiServerPort });
             const string noData = "{\"cmd\":2001,\"mac\":\"02:01\"}";
-            Assert.ThrowsAny<Exception>(() => new BroadcastCmdService().GetReceivceBroadcastDevice(noData));
-            Assert.ThrowsAny<Exception>(() => lampService.GetReceivceLampDevice(noData));
+            Assert.ThrowsAny<Exception>(() => new BroadcastCmdService().GetReceiveBroadcastDevice(noData));
+            Assert.ThrowsAny<Exception>(() => lampService.GetReceiveLampDevice(noData));
         }
 
         /// <summary>GetExampleDeviceConfig returns the file at the path as read, unparsed.</summary>
@@ -255,10 +255,10 @@ namespace LampConfTool.Tests
             log.Clear();
             byte[] noData = Encoding.UTF8.GetBytes("{\"cmd\":2001,\"mac\":\"02:01\"}");
             FMain.activePageIndex = 1003;
-            broadcast.ProcessReceivce(noData);
+            broadcast.ProcessReceive(noData);
             Assert.Empty(log);
             FMain.activePageIndex = 1002;
-            broadcast.ProcessReceivce(noData);
+            broadcast.ProcessReceive(noData);
             Assert.Contains("Handle Message Failed", log.Last());
         }
     }

@@ -306,7 +306,7 @@ namespace LampConfTool.Config
         /// 处理接收到的数据
         /// </summary>
         /// <param name="message">byte[]</param>
-        public void ProcessReceivce(byte[] message)
+        public void ProcessReceive(byte[] message)
         {
             LogUtil.Debug(Constant.LOG_TITLE_UDP_RECEIVE + "Handle Message[start]");
 
@@ -339,7 +339,7 @@ namespace LampConfTool.Config
                 {
                     ChangeMessage(Constant.LOG_TITLE_UDP_RECEIVE_PROCESS + "Handle [Search device] Response Message --> Broadcast");
                     BroadcastCmdService broadcastCmdService = new BroadcastCmdService();
-                    BroadcastDevice broadcastDevice = broadcastCmdService.GetReceivceBroadcastDevice(receiveMessage);
+                    BroadcastDevice broadcastDevice = broadcastCmdService.GetReceiveBroadcastDevice(receiveMessage);
                     if (broadcastDevice != null)
                     {
                         AddOrUpdateBroadcastDataGridView(broadcastDevice);

@@ -77,7 +77,7 @@ namespace LampConfTool.Config
             }
         }
 
-        public void ProcessReceivce(byte[] message)
+        public void ProcessReceive(byte[] message)
         {
             // Replies are parsed only while this page is the active one. Replies that arrive while
             // any other page is active are dropped, not queued.
@@ -102,7 +102,7 @@ namespace LampConfTool.Config
                     this.ChangeMessage(Constant.LOG_TITLE_UDP_RECEIVE_PROCESS + "处理 [搜索设备] 回应消息 --> 高配矿灯");
 
                     LampCmdService lampCmdService = new LampCmdService();
-                    LampDevice lampDevice = lampCmdService.GetReceivceLampDevice(messageStr);
+                    LampDevice lampDevice = lampCmdService.GetReceiveLampDevice(messageStr);
 
                     // A reply that cannot be turned into a device, or whose type is not a lamp, is
                     // skipped.
