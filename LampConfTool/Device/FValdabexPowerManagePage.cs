@@ -59,7 +59,7 @@ namespace LampConfTool.Device
                 ValdabexPowerManageReceiveMethodLabel.Text = "--> " + ByteUtil.ConvertBytesToString(receiveMethod, 0, receiveMethod.Length, " ");
 
                 string body = "";
-                if (method == 1)
+                if (method == (int)Method.MethodCollectDataFromPower)
                 {
                     // This layout applies only to the status-query reply. Other command codes have
                     // no body, and unknown codes leave the body label unchanged.
@@ -112,11 +112,11 @@ namespace LampConfTool.Device
                     body += "电池容量[" + String.Join(",", BatCapacity) + "] 电池状态[" + String.Join(",", BatStatus) + "] 电池电压[" + String.Join(",", BatVoltageValue) + "] 电池电压状态[" + String.Join(",", BatVoltageStatus) + "]";
                     ValdabexPowerManageReceiveMsgBodyLabel.Text = "--> " + body;
                 }
-                else if (method == 2)
+                else if (method == (int)Method.MethodPowerOutDischarge)
                 {
                     ValdabexPowerManageReceiveMsgBodyLabel.Text = "--> 维护放电";
                 }
-                else if (method == 3)
+                else if (method == (int)Method.MethodPowerOutUnDischarge)
                 {
                     ValdabexPowerManageReceiveMsgBodyLabel.Text = "--> 结束维护放电";
                 }
@@ -175,7 +175,7 @@ namespace LampConfTool.Device
             {
                 // Command 1 queries status, 2 starts maintenance discharge and 3 stops it. These
                 // codes must match the ones Process decodes.
-                Send(1);
+                Send((int)Method.MethodCollectDataFromPower);
             }
             catch (Exception ex)
             {
@@ -187,7 +187,7 @@ namespace LampConfTool.Device
         {
             try
             {
-                Send(2);
+                Send((int)Method.MethodPowerOutDischarge);
             }
             catch (Exception ex)
             {
@@ -199,7 +199,7 @@ namespace LampConfTool.Device
         {
             try
             {
-                Send(3);
+                Send((int)Method.MethodPowerOutUnDischarge);
             }
             catch (Exception ex)
             {
