@@ -1,3 +1,4 @@
+using LampConfTool.Protocol.Zennedor;
 using LampConfTool.Service;
 using LampConfTool.Util;
 using Sunny.UI;
@@ -106,7 +107,7 @@ namespace LampConfTool.Device
 
                         contentMsg = "电源状态1[" + string.Join(",", powerStatus1) + "] 电源状态2[" + string.Join(",", powerStatus2) + "]";
                     }
-                    else if (method == 0x03)
+                    else if (method == (int)Method.PowerOutMissionBattery)
                     {
                         uint powerStatus1 = (uint)((content[1] & 0x03));
                         // The whole second byte is shown as the battery status, so its low two
@@ -204,7 +205,7 @@ namespace LampConfTool.Device
         {
             try
             {
-                Send(0x02);
+                Send((int)Method.PowerOutMissionAll);
             }
             catch (Exception ex)
             {
@@ -216,7 +217,7 @@ namespace LampConfTool.Device
         {
             try
             {
-                Send(0x03);
+                Send((int)Method.PowerOutMissionBattery);
             }
             catch (Exception ex)
             {
@@ -228,7 +229,7 @@ namespace LampConfTool.Device
         {
             try
             {
-                Send(0x04);
+                Send((int)Method.PowerOutMissionDischarge);
             }
             catch (Exception ex)
             {
@@ -240,7 +241,7 @@ namespace LampConfTool.Device
         {
             try
             {
-                Send(0x05);
+                Send((int)Method.PowerOutShutdownCtrl);
             }
             catch (Exception ex)
             {
