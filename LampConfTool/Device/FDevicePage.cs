@@ -32,22 +32,22 @@ namespace LampConfTool.Device
         private List<Data.ComboBoxItem> networkInterfaceInfoComboBoxItems = new List<Data.ComboBoxItem>();
         private void InitNetworkInterfaceInfoComboBox()
         {
-            var localNetworkInterfaceInfo = new Data.ComboBoxItem()
+            var emptyNetworkInterfaceInfoItem = new Data.ComboBoxItem()
             {
                 Key = "",
                 Value = ""
             };
-            networkInterfaceInfoComboBoxItems.Add(localNetworkInterfaceInfo);
+            networkInterfaceInfoComboBoxItems.Add(emptyNetworkInterfaceInfoItem);
             if (networkInterfaceInfos.Count > 0)
             {
                 foreach (var item in FMain.networkInterfaceInfos)
                 {
-                    var localNetworkInterfaceInfo1 = new Data.ComboBoxItem()
+                    var networkInterfaceInfoItem = new Data.ComboBoxItem()
                     {
                         Key = item.Address,
                         Value = $"[{item.Name}] [{item.Address}]"
                     };
-                    networkInterfaceInfoComboBoxItems.Add(localNetworkInterfaceInfo1);
+                    networkInterfaceInfoComboBoxItems.Add(networkInterfaceInfoItem);
                 }
             }
             NetworkInterfaceInfoComboBox.DataSource = networkInterfaceInfoComboBoxItems;
@@ -59,12 +59,12 @@ namespace LampConfTool.Device
         private List<Data.ComboBoxItem> udpLocalPortComboBoxItems = new List<Data.ComboBoxItem>();
         private void InitUdpLocalPortComboBox()
         {
-            var localUdpLocalPortComboBoxItem = new Data.ComboBoxItem()
+            var emptyUdpLocalPortItem = new Data.ComboBoxItem()
             {
                 Key = "",
                 Value = ""
             };
-            udpLocalPortComboBoxItems.Add(localUdpLocalPortComboBoxItem);
+            udpLocalPortComboBoxItems.Add(emptyUdpLocalPortItem);
 
             var listenLampLocalPort = System.Configuration.ConfigurationManager.AppSettings["ListenLampLocalPort"];
             var listenLampLocalPortItem = new Data.ComboBoxItem()
