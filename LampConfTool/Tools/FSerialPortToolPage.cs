@@ -37,7 +37,7 @@ namespace LampConfTool.Tools
             // The settings file is found relative to the executable's folder, not the working
             // directory.
             string projectPathRoot = Application.StartupPath;
-            string beanConfigFile = projectPathRoot + "\\Data\\serialport_config.json";
+            string serialPortConfigFile = projectPathRoot + "\\Data\\serialport_config.json";
             SerialPortToolService service = new SerialPortToolService();
 
             List<ComboBoxItem> serialNameItems = new List<ComboBoxItem>();
@@ -59,7 +59,7 @@ namespace LampConfTool.Tools
             SerialPortNameComboBox.ValueMember = "Key";
             SerialPortNameComboBox.DisplayMember = "Value";
 
-            var baudRateItems = service.GetSerialPortConfigComboBoxItems(beanConfigFile, Constant.SERIALPORT_CONFIG_PROP_NAME_BAUDRATE);
+            var baudRateItems = service.GetSerialPortConfigComboBoxItems(serialPortConfigFile, Constant.SERIALPORT_CONFIG_PROP_NAME_BAUDRATE);
             BaudRateComboBox.DataSource = baudRateItems;
             BaudRateComboBox.ValueMember = "Key";
             BaudRateComboBox.DisplayMember = "Value";
@@ -67,18 +67,18 @@ namespace LampConfTool.Tools
             // file has no such entry, the selection is left unchanged.
             BaudRateComboBox.SelectedValue = "9600";
 
-            var dataBitsItems = service.GetSerialPortConfigComboBoxItems(beanConfigFile, Constant.SERIALPORT_CONFIG_PROP_NAME_DATABITS);
+            var dataBitsItems = service.GetSerialPortConfigComboBoxItems(serialPortConfigFile, Constant.SERIALPORT_CONFIG_PROP_NAME_DATABITS);
             DataBitsComboBox.DataSource = dataBitsItems;
             DataBitsComboBox.ValueMember = "Key";
             DataBitsComboBox.DisplayMember = "Value";
             DataBitsComboBox.SelectedValue = "8";
 
-            var parityItems = service.GetSerialPortConfigComboBoxItems(beanConfigFile, Constant.SERIALPORT_CONFIG_PROP_NAME_PARITY);
+            var parityItems = service.GetSerialPortConfigComboBoxItems(serialPortConfigFile, Constant.SERIALPORT_CONFIG_PROP_NAME_PARITY);
             ParityComboBox.DataSource = parityItems;
             ParityComboBox.ValueMember = "Key";
             ParityComboBox.DisplayMember = "Value";
 
-            var stopBitsItems = service.GetSerialPortConfigComboBoxItems(beanConfigFile, Constant.SERIALPORT_CONFIG_PROP_NAME_STOPBITS);
+            var stopBitsItems = service.GetSerialPortConfigComboBoxItems(serialPortConfigFile, Constant.SERIALPORT_CONFIG_PROP_NAME_STOPBITS);
             StopBitsComboBox.DataSource = stopBitsItems;
             StopBitsComboBox.ValueMember = "Key";
             StopBitsComboBox.DisplayMember = "Value";
