@@ -96,7 +96,7 @@ namespace LampConfTool.Tools
             // Baud rate and data bits are taken from the item keys and converted with
             // Convert.ToInt32, so those keys must be numeric strings.
             int baudRate = Convert.ToInt32(BaudRateComboBox.SelectedValue);
-            string parity = ParityComboBox.SelectedValue.ToString(); ;
+            string parity = ParityComboBox.SelectedValue.ToString();
             int dataBits = Convert.ToInt32(DataBitsComboBox.SelectedValue);
             string stopBits = StopBitsComboBox.SelectedValue.ToString();
 
