@@ -376,7 +376,7 @@ namespace dradevel.TrigonometricLibrary
             double calspeed;
             if (time <= 0)
             {
-                calspeed = 2147483647;
+                calspeed = int.MaxValue;
             }
             else
             {

@@ -213,7 +213,7 @@ namespace dradevel.TrigonometricLibrary
             CurrentSeq = seq;
             // The subtraction is unsigned, so an older timestamp wraps to a large value and is
             // then dropped by the threshold below.
-            UInt32 diff_time = (UInt32)(update_time - _LastUpdateTime);
+            UInt32 diff_time = update_time - _LastUpdateTime;
             if (diff_time == 0)//重复数据包
                 return;
             // The time is stored before the threshold check, so a dropped first sample still sets

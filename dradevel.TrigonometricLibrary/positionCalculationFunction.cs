@@ -468,7 +468,7 @@ namespace dradevel.TrigonometricLibrary
                     if ((y2 != y1) && (x2 != x1) && (Math.Abs(y2 - y1) != Math.Abs(x2 - x1)))
                     {
                         //相交直线方程的斜率
-                        lineK = ((y2 * 1.0) - y1) / (x2 - x1);
+                        lineK = (y2 - y1) / (x2 - x1);
                         //相交直线与x，y轴为直角三角形根据里奇定理建立的等式
                         double yyTem = r1 * r1 / (1 + lineK * lineK);
                         //相交直线与 X 轴为直角三角形根据里奇定理得到的相交直线直边
