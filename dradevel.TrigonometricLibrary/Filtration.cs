@@ -189,16 +189,15 @@ namespace dradevel.TrigonometricLibrary
         public static uint AmplitudeLimiterFilter(uint val)
         {
 
-            uint TempValue = val;
             // Both directions are tested separately because the values are unsigned; subtracting
             // the larger from the smaller would wrap around instead of going negative.
-            if ((TempValue > Value && TempValue - Value > A) || (Value > TempValue && Value - TempValue > A))
+            if ((val > Value && val - Value > A) || (Value > val && Value - val > A))
             {
                 return (Value);
             }
             else
             {
-                return (TempValue);
+                return (val);
             }
         }
 

@@ -265,16 +265,13 @@ namespace dradevel.TrigonometricLibrary
         /// <returns>DateTime</returns>
         public static DateTime UnixTimeToDateTime(UInt32 stamp)
         {
-            DateTime dateTime = System.DateTime.MinValue;
             // The stamp counts from 1970-01-01 00:00 UTC; the result is converted once to the
             // machine's local time zone.
-            dateTime = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1, 0, 0, 0).AddSeconds(stamp));
-            return dateTime;
+            return TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1, 0, 0, 0).AddSeconds(stamp));
         }
         public static string UnixTimeToDateTimeString(UInt32 stamp)
         {
-            DateTime dateTime = System.DateTime.MinValue;
-            dateTime = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1, 0, 0, 0).AddSeconds(stamp));
+            DateTime dateTime = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1, 0, 0, 0).AddSeconds(stamp));
             return dateTime.ToString("yyyy-MM-dd HH:mm:ss");
         }
     }

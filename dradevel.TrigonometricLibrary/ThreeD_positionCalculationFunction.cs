@@ -189,9 +189,7 @@ namespace dradevel.TrigonometricLibrary
         /// <returns>距离，单位为设备格式中包含的单位</returns>
         public static double getDistance(Point3D p1, Point3D p2)
         {
-            double re = 0;
-            re = Math.Sqrt((p2.X - p1.X) * (p2.X - p1.X) + (p2.Y - p1.Y) * (p2.Y - p1.Y) + (p2.Z - p1.Z) * (p2.Z - p1.Z));
-            return re;
+            return Math.Sqrt((p2.X - p1.X) * (p2.X - p1.X) + (p2.Y - p1.Y) * (p2.Y - p1.Y) + (p2.Z - p1.Z) * (p2.Z - p1.Z));
         }
 
         private static SpheromeCrossType3D IsSpheromeCross(Point3D p1, Point3D p2, double r1, double r2)

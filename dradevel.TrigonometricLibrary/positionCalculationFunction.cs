@@ -389,10 +389,6 @@ namespace dradevel.TrigonometricLibrary
             //描述两圆相关位置的结构体
             CircleCrossStruct circleCrossStruct = new CircleCrossStruct();
 
-            //描述相交类型的数组
-            int[] in3GroundZoom = { -65535, -65535 };
-            //圆周率
-            double pi = Math.Acos(-1.0);
             //两圆心距离
             double distance = 0;
 
@@ -1032,14 +1028,12 @@ namespace dradevel.TrigonometricLibrary
 
         public static double GetTwoPointDistanc(Point p1, Point p2)
         {
-            double distance = 0;
-            distance =
+            return
                 Math.Sqrt(
                                         (p1.X - p2.X) * (p1.X - p2.X)
                                         +
                                         (p1.Y - p2.Y) * (p1.Y - p2.Y)
                                     );
-            return distance;
         }
         /// <summary>
         /// 得到附加P1的坐标，其中GammerOutput4是P1的FMCWDistance
@@ -1051,9 +1045,7 @@ namespace dradevel.TrigonometricLibrary
         /// <returns></returns>
         public static Point GetTagCoordinateL1(double TagDistance, Point Curr_Station, double Curr_Station_AntennaAngle, short Y_Dir)
         {
-            Point tag_temp = new Point();
-            tag_temp = GetLineEndPoint(Curr_Station, TagDistance, Curr_Station_AntennaAngle, Y_Dir);
-            return tag_temp;
+            return GetLineEndPoint(Curr_Station, TagDistance, Curr_Station_AntennaAngle, Y_Dir);
         }
 
         /// <summary>
@@ -1062,8 +1054,7 @@ namespace dradevel.TrigonometricLibrary
         /// </summary>
         public static CircleCrossStruct CalculatingCoordinate2Point(double x1, double y1, double d1, double x2, double y2, double d2)
         {
-            positionCalculationFunction.CircleCrossStruct circleCrossStruct = positionCalculationFunction.CircleIntersection(x1, y1, d1, x2, y2, d2); ;
-            return circleCrossStruct;
+            return positionCalculationFunction.CircleIntersection(x1, y1, d1, x2, y2, d2);
         }
         /// <summary>
         /// 计算出三角形的三个顶点
