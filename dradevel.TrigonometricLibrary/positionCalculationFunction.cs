@@ -477,8 +477,8 @@ namespace dradevel.TrigonometricLibrary
                         //同理计算2圆
 
 
-                        double xxyyy2 = r2 * r2 / (1 + lineK * lineK);
-                        lineKsin = Math.Sqrt(xxyyy2);
+                        double yyyTem = r2 * r2 / (1 + lineK * lineK);
+                        lineKsin = Math.Sqrt(yyyTem);
 
                         xxx1 = x2 - lineKsin;
                         xxx2 = x2 + lineKsin;
@@ -1185,8 +1185,8 @@ namespace dradevel.TrigonometricLibrary
 
             for (int i = 0; i < polygonBound; i++)
             {
-                Point intsPoint = new Point(center.X + r * Math.Cos(nAngle * pi / 180), center.Y + r * Math.Sin(nAngle * pi / 180));
-                listPoint.Add(intsPoint);
+                Point vertex = new Point(center.X + r * Math.Cos(nAngle * pi / 180), center.Y + r * Math.Sin(nAngle * pi / 180));
+                listPoint.Add(vertex);
                 nAngle += nInterval;
             }
             System.Windows.Media.PointCollection resultPoint = new System.Windows.Media.PointCollection(listPoint);
@@ -1250,17 +1250,17 @@ namespace dradevel.TrigonometricLibrary
             Z2.Y = Math.Sqrt(Math.Abs(lenAZ * lenAZ - Z2.X * Z2.X));
 
             //计算直线AZ的斜率
-            double AZ_degree = B1move.Y / B1move.X;
-            double BZ_degree = Z2.Y / Z2.X;
-            double CZ_degree;
+            double AB_slope = B1move.Y / B1move.X;
+            double BAZ_slope = Z2.Y / Z2.X;
+            double AZ_slope;
             if (B1move.Y >= 0)
-                CZ_degree = (AZ_degree + BZ_degree) / (1 - AZ_degree * BZ_degree);
+                AZ_slope = (AB_slope + BAZ_slope) / (1 - AB_slope * BAZ_slope);
             else
-                CZ_degree = (AZ_degree - BZ_degree) / (1 + BZ_degree * AZ_degree);
+                AZ_slope = (AB_slope - BAZ_slope) / (1 + BAZ_slope * AB_slope);
 
             //计算这个斜率的直线和圆的交点
-            Z1.X = lenAZ / Math.Sqrt(CZ_degree * CZ_degree + 1);
-            Z1.Y = CZ_degree * Z1.X;
+            Z1.X = lenAZ / Math.Sqrt(AZ_slope * AZ_slope + 1);
+            Z1.Y = AZ_slope * Z1.X;
 
             move.X = B1move.X * (Z1.X * B1move.X + Z1.Y * B1move.Y) / (ABLen * ABLen);
             move.Y = B1move.Y * (Z1.X * B1move.X + Z1.Y * B1move.Y) / (ABLen * ABLen);
