@@ -389,10 +389,6 @@ namespace dradevel.TrigonometricLibrary
             //描述两圆相关位置的结构体
             CircleCrossStruct circleCrossStruct = new CircleCrossStruct();
 
-            //描述相交类型的数组
-            int[] in3GroundZoom = { -65535, -65535 };
-            //圆周率
-            double pi = Math.Acos(-1.0);
             //两圆心距离
             double distance = 0;
 
@@ -468,7 +464,7 @@ namespace dradevel.TrigonometricLibrary
                     if ((y2 != y1) && (x2 != x1) && (Math.Abs(y2 - y1) != Math.Abs(x2 - x1)))
                     {
                         //相交直线方程的斜率
-                        lineK = ((y2 * 1.0) - y1) / (x2 - x1);
+                        lineK = (y2 - y1) / (x2 - x1);
                         //相交直线与x，y轴为直角三角形根据里奇定理建立的等式
                         double yyTem = r1 * r1 / (1 + lineK * lineK);
                         //相交直线与 X 轴为直角三角形根据里奇定理得到的相交直线直边
@@ -481,8 +477,8 @@ namespace dradevel.TrigonometricLibrary
                         //同理计算2圆
 
 
-                        double xxyyy2 = r2 * r2 / (1 + lineK * lineK);
-                        lineKsin = Math.Sqrt(xxyyy2);
+                        double yyyTem = r2 * r2 / (1 + lineK * lineK);
+                        lineKsin = Math.Sqrt(yyyTem);
 
                         xxx1 = x2 - lineKsin;
                         xxx2 = x2 + lineKsin;
@@ -1032,14 +1028,12 @@ namespace dradevel.TrigonometricLibrary
 
         public static double GetTwoPointDistanc(Point p1, Point p2)
         {
-            double distance = 0;
-            distance =
+            return
                 Math.Sqrt(
                                         (p1.X - p2.X) * (p1.X - p2.X)
                                         +
                                         (p1.Y - p2.Y) * (p1.Y - p2.Y)
                                     );
-            return distance;
         }
         /// <summary>
         /// 得到附加P1的坐标，其中GammerOutput4是P1的FMCWDistance
@@ -1051,9 +1045,7 @@ namespace dradevel.TrigonometricLibrary
         /// <returns></returns>
         public static Point GetTagCoordinateL1(double TagDistance, Point Curr_Station, double Curr_Station_AntennaAngle, short Y_Dir)
         {
-            Point tag_temp = new Point();
-            tag_temp = GetLineEndPoint(Curr_Station, TagDistance, Curr_Station_AntennaAngle, Y_Dir);
-            return tag_temp;
+            return GetLineEndPoint(Curr_Station, TagDistance, Curr_Station_AntennaAngle, Y_Dir);
         }
 
         /// <summary>
@@ -1062,8 +1054,7 @@ namespace dradevel.TrigonometricLibrary
         /// </summary>
         public static CircleCrossStruct CalculatingCoordinate2Point(double x1, double y1, double d1, double x2, double y2, double d2)
         {
-            positionCalculationFunction.CircleCrossStruct circleCrossStruct = positionCalculationFunction.CircleIntersection(x1, y1, d1, x2, y2, d2); ;
-            return circleCrossStruct;
+            return positionCalculationFunction.CircleIntersection(x1, y1, d1, x2, y2, d2);
         }
         /// <summary>
         /// 计算出三角形的三个顶点
@@ -1194,8 +1185,8 @@ namespace dradevel.TrigonometricLibrary
 
             for (int i = 0; i < polygonBound; i++)
             {
-                Point intsPoint = new Point(center.X + r * Math.Cos(nAngle * pi / 180), center.Y + r * Math.Sin(nAngle * pi / 180));
-                listPoint.Add(intsPoint);
+                Point vertex = new Point(center.X + r * Math.Cos(nAngle * pi / 180), center.Y + r * Math.Sin(nAngle * pi / 180));
+                listPoint.Add(vertex);
                 nAngle += nInterval;
             }
             System.Windows.Media.PointCollection resultPoint = new System.Windows.Media.PointCollection(listPoint);
@@ -1259,17 +1250,17 @@ namespace dradevel.TrigonometricLibrary
             Z2.Y = Math.Sqrt(Math.Abs(lenAZ * lenAZ - Z2.X * Z2.X));
 
             //计算直线AZ的斜率
-            double AZ_degree = B1move.Y / B1move.X;
-            double BZ_degree = Z2.Y / Z2.X;
-            double CZ_degree;
+            double AB_slope = B1move.Y / B1move.X;
+            double BAZ_slope = Z2.Y / Z2.X;
+            double AZ_slope;
             if (B1move.Y >= 0)
-                CZ_degree = (AZ_degree + BZ_degree) / (1 - AZ_degree * BZ_degree);
+                AZ_slope = (AB_slope + BAZ_slope) / (1 - AB_slope * BAZ_slope);
             else
-                CZ_degree = (AZ_degree - BZ_degree) / (1 + BZ_degree * AZ_degree);
+                AZ_slope = (AB_slope - BAZ_slope) / (1 + BAZ_slope * AB_slope);
 
             //计算这个斜率的直线和圆的交点
-            Z1.X = lenAZ / Math.Sqrt(CZ_degree * CZ_degree + 1);
-            Z1.Y = CZ_degree * Z1.X;
+            Z1.X = lenAZ / Math.Sqrt(AZ_slope * AZ_slope + 1);
+            Z1.Y = AZ_slope * Z1.X;
 
             move.X = B1move.X * (Z1.X * B1move.X + Z1.Y * B1move.Y) / (ABLen * ABLen);
             move.Y = B1move.Y * (Z1.X * B1move.X + Z1.Y * B1move.Y) / (ABLen * ABLen);
