@@ -28,7 +28,7 @@ namespace LampConfTool.Protocol
             // The checksum is taken over the whole 8-byte array while its last two bytes are still
             // zero, so they are part of the input.
             var FCS = VerificationUtil.CalcChecksum(data);
-            bytesTransformationFunction.Convert2ByteToByteArrayReverse((Int16)FCS, ref data, ref start);
+            bytesTransformationFunction.Convert2ByteToByteArrayReverse(FCS, ref data, ref start);
             return data;
         }
 
@@ -48,7 +48,7 @@ namespace LampConfTool.Protocol
             System.Buffer.BlockCopy(msgData, 0, data, start, msgData.Length);
             start += msgData.Length;
             var FCS = VerificationUtil.CalcChecksum(data);
-            bytesTransformationFunction.Convert2ByteToByteArrayReverse((Int16)FCS, ref data, ref start);
+            bytesTransformationFunction.Convert2ByteToByteArrayReverse(FCS, ref data, ref start);
             return data;
         }
     }

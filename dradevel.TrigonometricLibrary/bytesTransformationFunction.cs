@@ -1,5 +1,4 @@
 using System;
-using System.Text;
 
 namespace dradevel.TrigonometricLibrary
 {
@@ -15,28 +14,6 @@ namespace dradevel.TrigonometricLibrary
         {
             data[start++] = (byte)(value >> 8);
             data[start++] = (byte)(value & 0xFF);
-        }
-
-        public static void Convert2ByteToByteArrayReverse(Int16 value, ref byte[] data, ref int start)
-        {
-            Convert2ByteToByteArrayReverse(unchecked((UInt16)value), ref data, ref start);
-        }
-
-        /// <summary>
-        /// Bytes as hex text, two digits each, separated by spaces.
-        /// </summary>
-        public static string BytesToHexString(byte[] bytes)
-        {
-            StringBuilder sb = new StringBuilder();
-            foreach (byte b in bytes)
-            {
-                if (sb.Length > 0)
-                {
-                    sb.Append(' ');
-                }
-                sb.Append(b.ToString("X2"));
-            }
-            return sb.ToString();
         }
     }
 }
