@@ -9,19 +9,19 @@ namespace LampConfTool.Protocol.Zennedor
         private const byte ControlDataFirstByte = 0x05;
 
 
-        byte[] MethodPowerStatus1 = new byte[] { 0x75, 0x36 };
-        byte[] MethodPowerOut1 = new byte[] { 0x75, 0x44 };
-        byte[] MethodBatteryStatus1 = new byte[] { 0x75, 0x3C };
+        byte[] PowerStatusRegister = new byte[] { 0x75, 0x36 };
+        byte[] PowerOutRegister = new byte[] { 0x75, 0x44 };
+        byte[] BatteryStatusRegister = new byte[] { 0x75, 0x3C };
 
-        byte[] MethodControlStatus1 = new byte[] { 0x00, 0x01 };
+        byte[] ControlRegister = new byte[] { 0x00, 0x01 };
 
 
-        byte[] MethodPowerStatus2 = new byte[] { 0x00, 0x01 };
-        byte[] MethodPowerOut2 = new byte[] { 0x00, 0x04 };
-        byte[] MethodBatteryStatus2 = new byte[] { 0x00, 0x01 };
+        byte[] PowerStatusCount = new byte[] { 0x00, 0x01 };
+        byte[] PowerOutCount = new byte[] { 0x00, 0x04 };
+        byte[] BatteryStatusCount = new byte[] { 0x00, 0x01 };
 
-        byte[] MethodControl1 = new byte[] { 0x00, 0x00 };
-        byte[] MethodControl2 = new byte[] { 0x00, 0xff };
+        byte[] ShutdownValue = new byte[] { 0x00, 0x00 };
+        byte[] DischargeValue = new byte[] { 0x00, 0xff };
 
         /// <summary>
         /// Frame layout: address, function byte, 2-byte register, 2-byte value or count, then
@@ -34,54 +34,54 @@ namespace LampConfTool.Protocol.Zennedor
             // 地址
             msg[index] = PowerAddr; index++;
             // 数据 短时读取为0x04，关机设置控制模式为0x05
-            byte methodMsg = CollectDataFirstByte;
+            byte msgFunction = CollectDataFirstByte;
             // The two control methods use function 0x05. Every other method uses read function
             // 0x04.
             if (method == (int)Method.PowerOutShutdownCtrl || method == (int)Method.PowerOutMissionDischarge)
             {
-                methodMsg = ControlDataFirstByte;
+                msgFunction = ControlDataFirstByte;
             }
-            msg[index] = methodMsg; index++;
+            msg[index] = msgFunction; index++;
 
             // 方法
-            var msgType = MethodPowerStatus1;
+            var msgRegister = PowerStatusRegister;
             // The register is chosen per method. Both control methods write register 0x0001.
             if (method == (int)Method.PowerOutMissionAll)
             {
-                msgType = MethodPowerOut1;
+                msgRegister = PowerOutRegister;
             }
             else if (method == (int)Method.PowerOutMissionBattery)
             {
-                msgType = MethodBatteryStatus1;
+                msgRegister = BatteryStatusRegister;
             }
             else if (method == (int)Method.PowerOutShutdownCtrl || method == (int)Method.PowerOutMissionDischarge)
             {
-                msgType = MethodControlStatus1;
+                msgRegister = ControlRegister;
             }
-            System.Buffer.BlockCopy(msgType, 0, msg, index, 2);
+            System.Buffer.BlockCopy(msgRegister, 0, msg, index, 2);
             index += 2;
 
             // For reads this is the register count, for example 4 registers for
             // PowerOutMissionAll. For control it is the written value: 0x0000 for shutdown and
             // 0x00FF for discharge.
-            var msgFun = MethodPowerStatus2;
+            var msgValue = PowerStatusCount;
             if (method == (int)Method.PowerOutMissionAll)
             {
-                msgFun = MethodPowerOut2;
+                msgValue = PowerOutCount;
             }
             else if (method == (int)Method.PowerOutMissionBattery)
             {
-                msgFun = MethodBatteryStatus2;
+                msgValue = BatteryStatusCount;
             }
             else if (method == (int)Method.PowerOutShutdownCtrl)
             {
-                msgFun = MethodControl1;
+                msgValue = ShutdownValue;
             }
             else if (method == (int)Method.PowerOutMissionDischarge)
             {
-                msgFun = MethodControl2;
+                msgValue = DischargeValue;
             }
-            System.Buffer.BlockCopy(msgFun, 0, msg, index, 2);
+            System.Buffer.BlockCopy(msgValue, 0, msg, index, 2);
             index += 2;
 
             // The CRC covers all 8 bytes while the last two are still zero. It is written in the
